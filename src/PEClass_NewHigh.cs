@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+namespace DradaRel
+{
+    public class PEClass_NewHigh
+    {
+        public string Title = "욕창이 새로 생긴 환자분율(고위험군)";
+
+        /// <summary>
+        /// The path starts with a backslash, so Path.Combine treats it as rooted and drops any base
+        /// directory.
+        /// </summary>
+        public string PEPopupAddress = @"\ProprietyEstimate_popup12.html";
+        public string PENumeratorText = "해당월에 욕창이 새로 생긴 환자(전월엔 욕창이 없음)";
+        public string PEDenominatorText = "전월 평가 및 해당월 평가를 모두 실시한 환자 중 전월과 해당월 모두 고위험군에 해당하는 환자";
+        public string PEExceptionText = "";
+        public string PENumeratorDetText = "고위험군 욕창이 새로생긴 환자 보기";
+        public string PEDenominatorDetText = "";
+        public string PEExceptionDetText = "";
+    }
+}

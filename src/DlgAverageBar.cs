@@ -73,7 +73,7 @@ namespace DradaRel
                 ((XAxis1)).AutoLabels = false;
                 ((XAxis1)).Title.Text = curYear + "년 전체평균";
 
-                for (var i = 0; i < this.tb_Data.Rows.Count - 1 ; i++)
+                for (var i = 0; i < this.tb_Data.Rows.Count; i++)
                 {
                     // Column 0 holds the yearly average. Row i is labelled with
                     // ScoreManager.listScore[i], so the rows must follow that list's order.

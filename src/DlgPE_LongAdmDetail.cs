@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using DradaRel.SetFold;
 using ExcelOption = Microsoft.Office.Interop.Excel;
 using System.IO;
 

@@ -8,7 +8,6 @@ using DradaRel.Properties;
 
 using Nevron.UI.WinForm.Controls;
 
-using MGui.Datagrid;
 
 using Microsoft.VisualBasic;
 using System.IO;

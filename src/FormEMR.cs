@@ -123,6 +123,27 @@ namespace DradaRel
         #region Slide Event
 
         /// <summary>
+        /// 소개 슬라이드(실행 폴더의 EMR.ppt)를 PowerPoint 슬라이드쇼로 띄우고 맨 앞으로 가져온다.
+        /// 슬라이드쇼를 닫으면 Application_PresentationBeforeClose 가 PowerPoint 를 끝낸다.
+        /// </summary>
+        public void ShowPPEMR()
+        {
+            strFileName = System.Windows.Forms.Application.StartupPath + "\\EMR.ppt";
+            try
+            {
+                pptApp = new Microsoft.Office.Interop.PowerPoint.Application();
+                pptApp.PresentationBeforeClose += Application_PresentationBeforeClose;
+                ppt = pptApp.Presentations.Open(strFileName);
+                slideWindow = ppt.SlideShowSettings.Run();
+                BringWindowToTop(new IntPtr(slideWindow.HWND));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("소개 슬라이드를 열 수 없습니다.\r\n" + ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Runs when PowerPoint closes a presentation. The slide show is exited first, then the
         /// presentation is closed, then the PowerPoint application is quit.
         /// </summary>

@@ -12,7 +12,6 @@ using Microsoft.VisualBasic;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using DradaRel.DBCtrl;
-using DradaRel.DAC;
 using System.Data.SqlClient;
 
 namespace DradaRel

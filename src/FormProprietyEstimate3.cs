@@ -677,6 +677,12 @@ namespace DradaRel
         /// </summary>
         private void ndgvData_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // The hand marks the cells ndgvData_CellMouseClick opens a DlgInfo for.
+            if ((e.ColumnIndex == 5 && e.RowIndex >= 8 && e.RowIndex <= 11) ||
+                (e.ColumnIndex == 0 && (e.RowIndex == 2 || e.RowIndex == 4 || e.RowIndex == 8)))
+                ndgvData.Cursor = Cursors.Hand;
+            else
+                ndgvData.Cursor = Cursors.Default;
         }
         #endregion
 

@@ -69,7 +69,7 @@ namespace DradaRel
         {
             // Every name is joined to the first file's folder, which works because a multi-select
             // dialog picks all files from one folder.
-            string strPath = dlg.FileName.Substring(0, dlg.FileName.LastIndexOf("\\"));
+            string strPath = System.IO.Path.GetDirectoryName(dlg.FileName);
             // The whole batch is gated on the first selected name only: if it is not 19 characters
             // long, no file is imported and one warning is shown.
             if (dlg.SafeFileName.Length == 19)

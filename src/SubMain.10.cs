@@ -1,6 +1,3 @@
-using BaseClass.Db;
-using BaseClass.Lib;
-using DradaRel.App;
 using System.Data;
 using System.Linq;
 

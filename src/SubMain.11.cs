@@ -234,10 +234,10 @@ namespace DradaRel
                                        select new
                                        {
                                            // The flag shown comes from the card row's
-                                           // pat_disseminated2, while the filter uses the cal
-                                           // row's value. Only pat_adl is taken from cal.
+                                           // pat_disseminated, while the filter uses the cal
+                                           // row's pat_disseminated2. Only pat_adl is taken from cal.
                                            pat_patient_name = (string)card["pat_patient_name"],
-                                           pat_disseminated2 = (int)card["pat_disseminated2"],
+                                           pat_disseminated2 = (int)card["pat_disseminated"],
                                            pat_adl = (int)cal["pat_adl"],
                                            pat_dress_ability = (string)card["pat_dress_ability"],
                                            pat_wash_up = (string)card["pat_wash_up"],
@@ -276,7 +276,7 @@ namespace DradaRel
                                           select new
                                           {
                                               pat_patient_name = (string)card["pat_patient_name"],
-                                              pat_disseminated2 = (int)card["pat_disseminated2"],
+                                              pat_disseminated2 = (int)card["pat_disseminated"],
                                               pat_adl = (int)cal["pat_adl"],
                                               pat_dress_ability = (string)card["pat_dress_ability"],
                                               pat_wash_up = (string)card["pat_wash_up"],
@@ -297,7 +297,7 @@ namespace DradaRel
                 {
                     DataRow Disseminated = checkMidDisseminated.NewRow();
                     Disseminated["환자명"] = MidDisseminated.pat_patient_name;
-                    // CheckOX receives the card's pat_disseminated2. A DBNull there would already
+                    // CheckOX receives the card's pat_disseminated. A DBNull there would already
                     // have thrown in the (int) cast inside the query.
                     Disseminated["다발성경화증"] = CheckOX(MidDisseminated.pat_disseminated2);
                     Disseminated["ADL"] = MidDisseminated.pat_adl;

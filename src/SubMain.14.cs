@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 
@@ -45,7 +46,7 @@ namespace DradaRel
                                  pat_urine_schedule = (int)card["pat_urine_schedule"],
                                  pat_bladder_train = (int)card["pat_bladder_train"],
                                  pat_inter_urethral = (int)card["pat_inter_urethral"],
-                                 pat_urine_dailylog = (int)card["pat_urine_dailylog"],
+                                 pat_urine_dailylog = Convert.ToInt32(card["pat_urine_dailylog"]),
                                  pat_urine_daily_sum = (int)card["pat_urine_daily_sum"]
                              }).AsEnumerable();
 
@@ -88,7 +89,7 @@ namespace DradaRel
                                  pat_urine_schedule = (int)card["pat_urine_schedule"],
                                  pat_bladder_train = (int)card["pat_bladder_train"],
                                  pat_inter_urethral = (int)card["pat_inter_urethral"],
-                                 pat_urine_dailylog = (int)card["pat_urine_dailylog"],
+                                 pat_urine_dailylog = Convert.ToInt32(card["pat_urine_dailylog"]),
                                  pat_urine_daily_sum = (int)card["pat_urine_daily_sum"]
                              }).AsEnumerable();
 

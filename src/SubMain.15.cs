@@ -8,7 +8,7 @@ namespace DradaRel
     /// Builds the patient lists behind the quality indicators by joining the assessment cards in
     /// pat_card with the calculated flags in pat_cal.
     /// </summary>
-    class SubMain
+    partial class SubMain
     {
         /// <summary>
         /// Lists patients flagged for tube care (pat_lowru_manage == 1), sorted by name. When
@@ -551,17 +551,5 @@ namespace DradaRel
             string date3 = Convert.ToString(flage).Trim().Substring(6, 2);
             return date1 + "년 " + date2 + "월 " + date3 + "일";
         }
-
-        /// <summary>
-        /// Only its parity is read, to choose between the strict and plain filters.
-        /// </summary>
-        private int intSubMain { get; set; }
-
-        /// <summary>
-        /// Both tables must hold every column the queries cast, with matching types. They are
-        /// joined on pat_patient_resident.
-        /// </summary>
-        DataTable pat_card;
-        DataTable pat_cal;
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 
@@ -276,9 +277,9 @@ namespace DradaRel
                         pat_patient_name = (string)card["pat_patient_name"],
                         pat_spine_damaged = (int)card["pat_spine_damaged"],
                         pat_adl = (int)cal["pat_adl"],
-                        pat_paraparesis = (string) card["pat_paraparesis"],
-                        pat_diplegia = (string) card["pat_diplegia"],
-                        pat_hemiparalysis = (string) card["pat_hemiparalysis"],
+                        pat_paraparesis = Convert.ToString(card["pat_paraparesis"]),
+                        pat_diplegia = Convert.ToString(card["pat_diplegia"]),
+                        pat_hemiparalysis = Convert.ToString(card["pat_hemiparalysis"]),
                         pat_dress_ability = (string)card["pat_dress_ability"],
                         pat_wash_up = (string)card["pat_wash_up"],
                         pat_brush_teeth = (string)card["pat_brush_teeth"],

@@ -170,19 +170,18 @@ namespace DradaRel {
                 ;
             }
 
-            // pat_spo2 and pat_oxypathy_date are unboxed as double, so those source columns must
-            // hold double values, not int or decimal.
+            // pat_spo2 is unboxed as double and pat_oxypathy_date as int, the types of those
+            // source columns.
             var sEnum = from e in s
                         select new {
                             pat_patient_name = (string)e.card["pat_patient_name"],
                             pat_oxypathy = (int)e.card["pat_oxypathy"],
                             pat_spo2 = (double)e.card["pat_spo2"],
-                            pat_oxypathy_date = (double)e.card["pat_oxypathy_date"]
+                            pat_oxypathy_date = (int)e.card["pat_oxypathy_date"]
                         };
             d.Columns.Add("환자명", typeof(string));
             d.Columns.Add("산소요법여부", typeof(string));
-            // These columns are typed double to match the unboxed values, which are stored without
-            // conversion.
+            // These columns are typed double; the int day count is widened when stored.
             d.Columns.Add("산소포화도", typeof(double));
             d.Columns.Add("산소투여일수", typeof(double));
 
@@ -253,7 +252,7 @@ namespace DradaRel {
                             pat_patient_name = (string)e.card["pat_patient_name"],
                             pat_coma = (string)e.card["pat_coma"],
                             pat_cpr = (int)e.card["pat_cpr"],
-                            pat_cpn = (int)e.card["pat_cpn"],
+                            pat_cpn = (int)e.card["pat_cvn"],
                             pat_adl = (int)e.cal["pat_adl"],
                             pat_dress_ability = (string)e.card["pat_dress_ability"],
                             pat_wash_up = (string)e.card["pat_wash_up"],

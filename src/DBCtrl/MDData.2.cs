@@ -11,11 +11,8 @@ namespace DradaRel.DBCtrl
     /// names are built from PatManager.HospitalCode; all SQL runs over the connection string in
     /// strMDBConnection.
     /// </summary>
-    public class MDData
+    public partial class MDData
     {
-        public string HospitalCode;
-        public string strMDBConnection;
-        public string DBFileName;
         /// <summary>
         /// Returns true only when the score-card table was found with the old layout and all three
         /// tables were rebuilt. Returns false when the layout is already current. Any failing step

@@ -8,7 +8,6 @@ using Nevron.Dom;
 using Nevron.GraphicsCore;
 using Nevron.UI;
 using Nevron.UI.WinForm.Controls;
-using fieldDB = DradaRel.DBEnv.SAM_DBField;
 
 namespace DradaRel.DBCtrl
 {

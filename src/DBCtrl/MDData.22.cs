@@ -80,67 +80,69 @@ namespace DradaRel.DBCtrl
             
             for (int item = 0; item < tb_SAMData.DefaultView.Count; item++)
             {
+                 // Each item's code counts as code + 1, and 8 (did not occur) as 5, as in ClassField.
+                 int v;
                  // Columns 62 to 71 feed Column[1] to Column[10] in that order. An empty or
                  // non-numeric cell makes Convert.ToInt32 throw and no table is returned.
-                 i += Convert.ToInt32(tb_SAMData.DefaultView[item][62].ToString());
-                if (i == 8)
-                    i = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][62].ToString());
+                if (v == 8)
+                    i += 5;
                 else
-                    i++;
+                    i += v + 1;
 
-                 aa += Convert.ToInt32(tb_SAMData.DefaultView[item][63].ToString());
-                if (aa == 8)
-                    aa = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][63].ToString());
+                if (v == 8)
+                    aa += 5;
                 else
-                    aa++;
+                    aa += v + 1;
 
-                 ass += Convert.ToInt32(tb_SAMData.DefaultView[item][64].ToString());
-                if (ass == 8)
-                    ass = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][64].ToString());
+                if (v == 8)
+                    ass += 5;
                 else
-                    ass++;
+                    ass += v + 1;
 
-                 by += Convert.ToInt32(tb_SAMData.DefaultView[item][65].ToString());
-                if (by == 8)
-                    by = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][65].ToString());
+                if (v == 8)
+                    by += 5;
                 else
-                    by++;
+                    by += v + 1;
 
-                 cd += Convert.ToInt32(tb_SAMData.DefaultView[item][66].ToString());
-                if (cd == 8)
-                    cd = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][66].ToString());
+                if (v == 8)
+                    cd += 5;
                 else
-                    cd++;
+                    cd += v + 1;
 
-                 dt += Convert.ToInt32(tb_SAMData.DefaultView[item][67].ToString());
-                if (dt == 8)
-                    dt = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][67].ToString());
+                if (v == 8)
+                    dt += 5;
                 else
-                    dt++;
+                    dt += v + 1;
 
-                 ef += Convert.ToInt32(tb_SAMData.DefaultView[item][68].ToString());
-                if (ef == 8)
-                    ef = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][68].ToString());
+                if (v == 8)
+                    ef += 5;
                 else
-                    ef++;
+                    ef += v + 1;
 
-                 gh += Convert.ToInt32(tb_SAMData.DefaultView[item][69].ToString());
-                if (gh == 8)
-                    gh = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][69].ToString());
+                if (v == 8)
+                    gh += 5;
                 else
-                    gh++;
+                    gh += v + 1;
 
-                 hi += Convert.ToInt32(tb_SAMData.DefaultView[item][70].ToString());
-                if (hi == 8)
-                    hi = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][70].ToString());
+                if (v == 8)
+                    hi += 5;
                 else
-                    hi++;
+                    hi += v + 1;
 
-                 it += Convert.ToInt32(tb_SAMData.DefaultView[item][71].ToString());
-                if (it == 8)
-                    it = 5;
+                 v = Convert.ToInt32(tb_SAMData.DefaultView[item][71].ToString());
+                if (v == 8)
+                    it += 5;
                 else
-                    it++;
+                    it += v + 1;
                // Only rows that passed the month filter are counted, so the averages divide by
                // that count.
                iCnt++;

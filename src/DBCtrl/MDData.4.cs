@@ -481,7 +481,7 @@ namespace DradaRel.DBCtrl
                     {
                         continue;
                     }
-                    else if (_PatCount == 0)
+                    else if (resultTB.Rows.Count == 0)
                     {
                         System.Data.DataRow m_row1 = resultTB.NewRow();
                         m_row1[0] = m_row[fieldDB.listInfoField_PatScoreCal[1][1].Trim()].ToString().Trim();
@@ -506,7 +506,7 @@ namespace DradaRel.DBCtrl
                     }
                     else
                     {
-                        // Only view position 0 creates a result row, and every later record adds
+                        // Only the first record kept creates a result row, and every later record adds
                         // to the last row. With the filter fixed to one resident, the table holds
                         // a single row spanning all months.
                         System.Data.DataRow m_row1 = resultTB.Rows[resultTB.Rows.Count - 1];
@@ -695,7 +695,7 @@ namespace DradaRel.DBCtrl
                     ColCount10percentAverage[class_Count] = Math.Round((double)ColCount10percent[class_Count] / patRowCount * 100, 2);
                 }
                 //각 분류군별 월별 계%
-                for (int class_Count = 0; class_Count < 7; class_Count++)
+                for (int class_Count = 0; class_Count < m_분류군갯수; class_Count++)
                 {
                     for (int month_Count = 0; month_Count < 12; month_Count++)
                     {
@@ -712,9 +712,9 @@ namespace DradaRel.DBCtrl
                         }
                     }
                 }
-                // One row per class index 0-6, holding the overall percentage first and then the
+                // One row per class, holding the overall percentage first and then the
                 // twelve monthly percentages.
-                for (int i = 0; i < 7; i++)
+                for (int i = 0; i < m_분류군갯수; i++)
                 {
                     int resultTBCount = 1;
                     System.Data.DataRow m_row = resultTB.NewRow();

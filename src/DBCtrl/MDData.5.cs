@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DradaRel.CommonCtrl;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data.OleDb;

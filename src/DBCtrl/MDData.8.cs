@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using OleDb = System.Data.OleDb;
-using SDMDBManager;
 using System.Data;
 
-using Common;
-using Err = Common.Error;
-using Msg = Common.Message;
 
 namespace DradaRel.DBCtrl
 {

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DradaRel.DBCtrl;
+using Xunit;
+
+namespace DradaRel.Tests
+{
+    /// <summary>
+    /// The dialogs opened from FormClassOfDetail, FormPatScore, FormProprietyEstimate3 and
+    /// ProprietyEstimateControl, on uploaded SAM files, read back from the forms their callers open.
+    /// </summary>
+    public class DialogTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+        static T Opened<T>() where T : Form { return Application.OpenForms.OfType<T>().LastOrDefault(); }
+
+        static string[] Names(DataTable t, string column)
+        {
+            return t.Rows.Cast<DataRow>().Select(r => r[column].ToString().Trim()).OrderBy(s => s).ToArray();
+        }
+
+        static DataGridViewCellMouseEventArgs Mouse(int column, int row)
+        {
+            return new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        /// <summary>Runs action, closing any message box it opens.</summary>
+        static void CloseMessageBoxes(Action action)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.GetType().Name.Contains("MessageBox")) f.Close();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>ScoreManager's tables, set once per run (a second SetScoreManager throws).</summary>
+        static void SetScoreManager()
+        {
+            if (ScoreManager.listScore.Count == 0) ScoreManager.SetScoreManager();
+            typeof(TestSam).GetField("m_scoreManagerSet", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+        }
+
+        /// <summary>January: KIMA (continuing, in a coma and fully dependent) and LEEB (admitted); February: KIMA
+        /// with a urethral catheter and PARKC (admitted).</summary>
+        static MDData TwoMonths()
+        {
+            MDData md = TestSam.NewDatabase();
+            TestSam.Upload(md,
+                TestSam.WriteFile("202401", TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240105", "pat_coma=1", "pat_eat=3", "pat_body_position=3", "pat_move_sit=3", "pat_use_toilet=3"),
+                                            TestSam.Record("LEEB", "5002022000002", "20240102", "1", "20240103")),
+                TestSam.WriteFile("202402", TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240205", "pat_insert_urethral=1"),
+                                            TestSam.Record("PARKC", "3003031000003", "20240201", "1", "20240202")));
+            md.GetStartYearMonth();
+            return md;
+        }
+
+        [Fact]
+        public void ClassOfDetailCountCellListsItsPatients()
+        {
+            SetScoreManager();
+            MDData md = TwoMonths();
+            FormClassOfDetail form = new FormClassOfDetail();
+            form.SetMDData(ref md);
+            form.Show();
+            form.InitializeForm();
+            object grid = Get(form, "ndgvData");
+
+            // Row 2 is the coma group, column 2 January's main column.
+            Call(form, "ndgvData_CellMouseMove", grid, Mouse(2, 2));
+            Call(form, "ndgvData_CellClick", grid, new DataGridViewCellEventArgs(2, 2));
+
+            DlgWhoIsClass dlg = ((DlgWhoIsClass[,])Get(form, "dlgWhoIsClass"))[0, 0];
+            Assert.True(dlg.Visible);
+            Assert.Equal(new[] { "KIMA" }, Names(dlg.tb_Data, "환자명"));
+            form.Close();
+        }
+
+        [Fact]
+        public void EveryClassRowOpensForMainAndSubColumn()
+        {
+            MDData md = TwoMonths();
+            // KIMA's January score row carries every group flag, so each list's query reaches
+            // the card columns it shows.
+            foreach (DataRow r in md.tb_PatientScoreCal.Rows)
+                if (r["pat_patient_name"].ToString().Trim() == "KIMA" && r["pat_file_name"].ToString().Contains("202401"))
+                    foreach (DataColumn c in md.tb_PatientScoreCal.Columns)
+                        if (c.DataType == typeof(int) && c.ColumnName != "pat_first_date") r[c] = 1;
+
+            for (int row = 2; row <= 41; row++)
+            {
+                for (int column = 2; column <= 3; column++)
+                {
+                    DlgWhoIsClass dlg = new DlgWhoIsClass();
+                    dlg.SetProperty(row, column, "2024", md);
+                    dlg.Show();
+                    if (column == 3) Assert.Contains("KIMA", Names(dlg.tb_Data, "환자명"));
+                    Assert.DoesNotContain("LEEB", Names(dlg.tb_Data, "환자명"));
+                    dlg.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void PatScoreNameOpensThePatientsMonths()
+        {
+            SetScoreManager();
+            MDData md = TwoMonths();
+            FormPatScore form = new FormPatScore();
+            form.SetMDData(ref md);
+            form.Show();
+            form.InitializeForm();
+            DataTable data = (DataTable)Get(form, "tb_Data");
+            int row = data.Rows.Cast<DataRow>().ToList().FindIndex(r => r[0].ToString().Trim() == "KIMA");
+
+            Call(form, "ndgvData_CellMouseClick", Get(form, "ndgvData"), Mouse(0, row));
+
+            DlgPatMonthScore dlg = Opened<DlgPatMonthScore>();
+            Assert.Equal("KIMA", dlg.tb_Data.Rows[0][0].ToString());
+            Assert.Equal(new[] { "202401", "202402" },
+                dlg.tb_Data.Columns.Cast<DataColumn>().Skip(3).Where(c => dlg.tb_Data.Rows[0][c] is List<string>).Select(c => c.ColumnName));
+            dlg.Close();
+
+            // KIMA leaves the coma group in February: the month's class-down label lists KIMA.
+            Label down = new Label();
+            down.Name = "lbpatScoreLow" + (data.Columns.IndexOf("202402") - 2);
+            Call(form, "lbpatScoreLow1_Click", down, EventArgs.Empty);
+            dlg = Opened<DlgPatMonthScore>();
+            Assert.Equal(new object[] { "KIMA" }, ((ListBox)Get(dlg, "lbxPatList")).Items.Cast<object>());
+            Assert.Equal("KIMA", dlg.tb_Data.Rows[0][0].ToString());
+            dlg.Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void EstimateInfoCellsShowTheHandAndOpenTheirDialog()
+        {
+            FormProprietyEstimate3 form = new FormProprietyEstimate3();
+            DataGridView grid = (DataGridView)Get(form, "ndgvData");
+            grid.RowCount = 14;
+
+            Call(form, "ndgvData_CellMouseMove", grid, Mouse(1, 2));
+            Assert.Equal(Cursors.Default, grid.Cursor);
+            Call(form, "ndgvData_CellMouseMove", grid, Mouse(0, 2));
+            Assert.Equal(Cursors.Hand, grid.Cursor);
+
+            Call(form, "ndgvData_CellMouseClick", grid, Mouse(0, 2));
+            DlgInfo7 dlg = Opened<DlgInfo7>();
+            Assert.Equal(new PEClass_UreIn().Title, dlg.Text);
+            dlg.Close();
+        }
+
+        [Fact]
+        public void IndicatorTitleOpensItsPage()
+        {
+            SetScoreManager();
+            ProprietyEstimateControl control = new ProprietyEstimateControl();
+            control.SetPEClass(0);
+
+            Call(control, "lbPETitle_Click", control, EventArgs.Empty);
+
+            Assert.True(Opened<DlgPETitle>().Visible);
+            Assert.Contains("유치도뇨관", File.ReadAllText(ScoreManager.dicProprietyEstimate["PE0"].PEPopupAddress));
+            Opened<DlgPETitle>().Close();
+        }
+
+        [Fact]
+        public void IndicatorDialogsListTheirPatients()
+        {
+            MDData md = TwoMonths();
+            SetScoreManager();
+            ProprietyEstimateControl control = new ProprietyEstimateControl();
+            control.SetMDData(ref md);
+            control.GetType().GetField("curYear", Any).SetValue(control, "2024");
+
+            // Every indicator opens for February; the MMSE one has no patients and stays shut.
+            for (int pe = 0; pe <= 9; pe++)
+            {
+                control.SetPEClass(pe);
+                CloseMessageBoxes(() => Call(control, "ShowDlgPEPatList", 1, "10%"));
+            }
+            Assert.Null(Opened<DlgPE_MMSE>());
+            DlgPE_UreIn ureIn = Opened<DlgPE_UreIn>();
+            Assert.Equal(new[] { "분자:KIMA", "분모:KIMA", "제외:PARKC" },
+                ureIn.listGroup.Select(g => g.Kind + ":" + string.Join(",", g.Names)));
+            Assert.Equal(new[] { "KIMA", "PARKC" }, Opened<DlgPE_LongAdm>().listGroup[1].Names);
+
+            // The numerator's detail link opens the joined detail dialog.
+            ureIn.listGroup[0].OpenDetail(ureIn.listGroup[0].DetailText);
+            Assert.Equal(new[] { "KIMA" }, Names((DataTable)Get(Opened<DlgPE_UreInDetail>(), "tb_DetailData"), "이름"));
+
+            // No weight results this month: the list stays shut, its detail lists everyone.
+            DlgPE_WeightReduce weight = new DlgPE_WeightReduce();
+            weight.SetMDData(ref md);
+            bool show = true;
+            CloseMessageBoxes(() => weight.SetData("2024", "2", "", ref show));
+            Assert.False(show);
+            Call(weight, "lbExceptionDetail_Click", weight, EventArgs.Empty);
+            Assert.Equal(new[] { "KIMA", "PARKC" }, Names(Opened<DlgPE_WeightDetail>().tb_DetailData, "이름"));
+
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.StartsWith("DlgPE")).ToArray()) f.Close();
+        }
+    }
+}

@@ -20,24 +20,13 @@ namespace DradaRel.Tests
     {
         static FormPatScoreCom OpenPatScoreCom(out MDData md)
         {
-            if (ScoreManager.listScore.Count == 0)
-                ScoreManager.SetScoreManager();
-            md = TestSam.NewDatabase();
-            TestSam.UploadTwoMonths(md);
-            md.GetStartYearMonth();
+            md = TestSam.TwoMonths();
             FormPatScoreCom form = new FormPatScoreCom();
             form.SetMDData(ref md);
             form.InitializeForm();
             form.Show();
             Application.DoEvents();
             return form;
-        }
-
-        static T OpenedDialog<T>() where T : Form
-        {
-            T dlg = Application.OpenForms.OfType<T>().Last();
-            Application.DoEvents();
-            return dlg;
         }
 
         static double[] Values(NSeries series)
@@ -59,7 +48,7 @@ namespace DradaRel.Tests
             DataTable expected = md.GetAverageMonthPatCom("2024");
             ((Button)form.Controls.Find("nbtLoadBarChart", true)[0]).PerformClick();
 
-            DlgAverageBar dlg = OpenedDialog<DlgAverageBar>();
+            DlgAverageBar dlg = TestSam.Opened<DlgAverageBar>();
             NChartControl chart = dlg.Controls.OfType<NChartControl>().Single();
             Assert.Equal(Enumerable.Range(0, expected.Rows.Count).Select(i => Convert.ToDouble(expected.Rows[i][0])),
                 Values(chart.Charts[0].Series[0]));
@@ -91,7 +80,7 @@ namespace DradaRel.Tests
             grid.CurrentCell = grid[3, 0];
             Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(3, 0));
 
-            DlgPatScoreComPie dlg = OpenedDialog<DlgPatScoreComPie>();
+            DlgPatScoreComPie dlg = TestSam.Opened<DlgPatScoreComPie>();
             Assert.Equal(md.GetPatScoreComPie("2024", "2"), Values(dlg.PieSrs));
             Assert.Equal(ScoreManager.dicScore.Count, dlg.PieSrs.Values.Count);
             dlg.Close();

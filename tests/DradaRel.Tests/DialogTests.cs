@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DradaRel.DBCtrl;
 using Xunit;
+using static DradaRel.Tests.TestSam;
 
 namespace DradaRel.Tests
 {
@@ -16,76 +16,32 @@ namespace DradaRel.Tests
     /// </summary>
     public class DialogTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        static object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-
-        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
-
-        static T Opened<T>() where T : Form { return Application.OpenForms.OfType<T>().LastOrDefault(); }
+        /// <summary>January: KIMA (continuing, in a coma and fully dependent) and LEEB (admitted); February: KIMA
+        /// with a urethral catheter and PARKC (admitted).</summary>
+        static readonly string[] KimaJan = { "pat_coma=1", "pat_eat=3", "pat_body_position=3", "pat_move_sit=3", "pat_use_toilet=3" };
+        static readonly string[] KimaFeb = { "pat_insert_urethral=1" };
 
         static string[] Names(DataTable t, string column)
         {
             return t.Rows.Cast<DataRow>().Select(r => r[column].ToString().Trim()).OrderBy(s => s).ToArray();
         }
 
-        static DataGridViewCellMouseEventArgs Mouse(int column, int row)
-        {
-            return new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-        }
-
-        /// <summary>Runs action, closing any message box it opens.</summary>
-        static void CloseMessageBoxes(Action action)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.GetType().Name.Contains("MessageBox")) f.Close();
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        /// <summary>ScoreManager's tables, set once per run (a second SetScoreManager throws).</summary>
-        static void SetScoreManager()
-        {
-            if (ScoreManager.listScore.Count == 0) ScoreManager.SetScoreManager();
-            typeof(TestSam).GetField("m_scoreManagerSet", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
-        }
-
-        /// <summary>January: KIMA (continuing, in a coma and fully dependent) and LEEB (admitted); February: KIMA
-        /// with a urethral catheter and PARKC (admitted).</summary>
-        static MDData TwoMonths()
-        {
-            MDData md = TestSam.NewDatabase();
-            TestSam.Upload(md,
-                TestSam.WriteFile("202401", TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240105", "pat_coma=1", "pat_eat=3", "pat_body_position=3", "pat_move_sit=3", "pat_use_toilet=3"),
-                                            TestSam.Record("LEEB", "5002022000002", "20240102", "1", "20240103")),
-                TestSam.WriteFile("202402", TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240205", "pat_insert_urethral=1"),
-                                            TestSam.Record("PARKC", "3003031000003", "20240201", "1", "20240202")));
-            md.GetStartYearMonth();
-            return md;
-        }
-
         [Fact]
         public void ClassOfDetailCountCellListsItsPatients()
         {
             SetScoreManager();
-            MDData md = TwoMonths();
+            MDData md = TwoMonths(KimaJan, KimaFeb);
             FormClassOfDetail form = new FormClassOfDetail();
             form.SetMDData(ref md);
             form.Show();
             form.InitializeForm();
-            object grid = Get(form, "ndgvData");
+            object grid = Get<object>(form, "ndgvData");
 
             // Row 2 is the coma group, column 2 January's main column.
             Call(form, "ndgvData_CellMouseMove", grid, Mouse(2, 2));
             Call(form, "ndgvData_CellClick", grid, new DataGridViewCellEventArgs(2, 2));
 
-            DlgWhoIsClass dlg = ((DlgWhoIsClass[,])Get(form, "dlgWhoIsClass"))[0, 0];
+            DlgWhoIsClass dlg = Get<DlgWhoIsClass[,]>(form, "dlgWhoIsClass")[0, 0];
             Assert.True(dlg.Visible);
             Assert.Equal(new[] { "KIMA" }, Names(dlg.tb_Data, "환자명"));
             form.Close();
@@ -94,7 +50,7 @@ namespace DradaRel.Tests
         [Fact]
         public void EveryClassRowOpensForMainAndSubColumn()
         {
-            MDData md = TwoMonths();
+            MDData md = TwoMonths(KimaJan, KimaFeb);
             // KIMA's January score row carries every group flag, so each list's query reaches
             // the card columns it shows.
             foreach (DataRow r in md.tb_PatientScoreCal.Rows)
@@ -120,15 +76,15 @@ namespace DradaRel.Tests
         public void PatScoreNameOpensThePatientsMonths()
         {
             SetScoreManager();
-            MDData md = TwoMonths();
+            MDData md = TwoMonths(KimaJan, KimaFeb);
             FormPatScore form = new FormPatScore();
             form.SetMDData(ref md);
             form.Show();
             form.InitializeForm();
-            DataTable data = (DataTable)Get(form, "tb_Data");
+            DataTable data = Get<DataTable>(form, "tb_Data");
             int row = data.Rows.Cast<DataRow>().ToList().FindIndex(r => r[0].ToString().Trim() == "KIMA");
 
-            Call(form, "ndgvData_CellMouseClick", Get(form, "ndgvData"), Mouse(0, row));
+            Call(form, "ndgvData_CellMouseClick", Get<object>(form, "ndgvData"), Mouse(0, row));
 
             DlgPatMonthScore dlg = Opened<DlgPatMonthScore>();
             Assert.Equal("KIMA", dlg.tb_Data.Rows[0][0].ToString());
@@ -141,7 +97,7 @@ namespace DradaRel.Tests
             down.Name = "lbpatScoreLow" + (data.Columns.IndexOf("202402") - 2);
             Call(form, "lbpatScoreLow1_Click", down, EventArgs.Empty);
             dlg = Opened<DlgPatMonthScore>();
-            Assert.Equal(new object[] { "KIMA" }, ((ListBox)Get(dlg, "lbxPatList")).Items.Cast<object>());
+            Assert.Equal(new object[] { "KIMA" }, Get<ListBox>(dlg, "lbxPatList").Items.Cast<object>());
             Assert.Equal("KIMA", dlg.tb_Data.Rows[0][0].ToString());
             dlg.Close();
             form.Close();
@@ -151,7 +107,7 @@ namespace DradaRel.Tests
         public void EstimateInfoCellsShowTheHandAndOpenTheirDialog()
         {
             FormProprietyEstimate3 form = new FormProprietyEstimate3();
-            DataGridView grid = (DataGridView)Get(form, "ndgvData");
+            DataGridView grid = Get<DataGridView>(form, "ndgvData");
             grid.RowCount = 14;
 
             Call(form, "ndgvData_CellMouseMove", grid, Mouse(1, 2));
@@ -182,17 +138,17 @@ namespace DradaRel.Tests
         [Fact]
         public void IndicatorDialogsListTheirPatients()
         {
-            MDData md = TwoMonths();
+            MDData md = TwoMonths(KimaJan, KimaFeb);
             SetScoreManager();
             ProprietyEstimateControl control = new ProprietyEstimateControl();
             control.SetMDData(ref md);
-            control.GetType().GetField("curYear", Any).SetValue(control, "2024");
+            Set(control, "curYear", "2024");
 
             // Every indicator opens for February; the MMSE one has no patients and stays shut.
             for (int pe = 0; pe <= 9; pe++)
             {
                 control.SetPEClass(pe);
-                CloseMessageBoxes(() => Call(control, "ShowDlgPEPatList", 1, "10%"));
+                Answering(DialogResult.OK, () => Call(control, "ShowDlgPEPatList", 1, "10%"));
             }
             Assert.Null(Opened<DlgPE_MMSE>());
             DlgPE_UreIn ureIn = Opened<DlgPE_UreIn>();
@@ -202,13 +158,13 @@ namespace DradaRel.Tests
 
             // The numerator's detail link opens the joined detail dialog.
             ureIn.listGroup[0].OpenDetail(ureIn.listGroup[0].DetailText);
-            Assert.Equal(new[] { "KIMA" }, Names((DataTable)Get(Opened<DlgPE_UreInDetail>(), "tb_DetailData"), "이름"));
+            Assert.Equal(new[] { "KIMA" }, Names(Get<DataTable>(Opened<DlgPE_UreInDetail>(), "tb_DetailData"), "이름"));
 
             // No weight results this month: the list stays shut, its detail lists everyone.
             DlgPE_WeightReduce weight = new DlgPE_WeightReduce();
             weight.SetMDData(ref md);
             bool show = true;
-            CloseMessageBoxes(() => weight.SetData("2024", "2", "", ref show));
+            Answering(DialogResult.OK, () => weight.SetData("2024", "2", "", ref show));
             Assert.False(show);
             Call(weight, "lbExceptionDetail_Click", weight, EventArgs.Empty);
             Assert.Equal(new[] { "KIMA", "PARKC" }, Names(Opened<DlgPE_WeightDetail>().tb_DetailData, "이름"));

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DradaRel.DBCtrl;
 using Xunit;
+using static DradaRel.Tests.TestSam;
 
 namespace DradaRel.Tests
 {
@@ -18,47 +16,11 @@ namespace DradaRel.Tests
     /// </summary>
     public class NewViewTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, Any).Invoke(o, args);
-        }
-
         /// <summary>FormMain started on the test's empty database, with the two test months
         /// uploaded through its own MDData.</summary>
         static FormMain StartWithTwoMonths()
         {
-            return Start(TestSam.UploadTwoMonths);
-        }
-
-        static FormMain Start(Action<MDData> upload)
-        {
-            FormMain main = TestSam.StartMain();
-            IntPtr handle = main.Handle;   // bwWait's Invoke needs the window
-            MDData md = (MDData)typeof(FormMain).GetField("myMDData", Any).GetValue(null);
-            upload(md);
-            md.GetSAMFileList(TestSam.Hospital);   // as FormSAMFileManager.UpFile ends an upload
-            return main;
-        }
-
-        /// <summary>Clicks a menu item and pumps messages until bwWait has shown the view.</summary>
-        static void ClickMenu(FormMain main, string menuItem)
-        {
-            Get<ToolStripMenuItem>(main, menuItem).PerformClick();
-            BackgroundWorker bw = Get<BackgroundWorker>(main, "bwWait");
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while (bw.IsBusy && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Application.DoEvents();
+            return StartMain(UploadTwoMonths);
         }
 
         static List<string> Texts(Control c)
@@ -70,11 +32,6 @@ namespace DradaRel.Tests
                 list.AddRange(Texts(child));
             }
             return list;
-        }
-
-        static void Shown(FormMain main, Form view)
-        {
-            Assert.Same(main.pnClient, Get<Panel>(view, "pnClient").Parent);
         }
 
         static List<string> Search(Form view, string name, string resident)
@@ -116,7 +73,7 @@ namespace DradaRel.Tests
         [Fact]
         public void PatientSearchByResidentNumberSkipsADroppedFirstRecord()
         {
-            FormMain main = Start(md => TestSam.Upload(md,
+            FormMain main = StartMain(md => Upload(md,
                 TestSam.WriteFile("202401", TestSam.Record("KIMA", "4001011000001", "20240110", "2", "20240111"),
                                             TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240105")),
                 TestSam.WriteFile("202402", TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240205"))));
@@ -135,7 +92,7 @@ namespace DradaRel.Tests
             Shown(main, view);
 
             int nulls = 0;
-            DataTable expected = ((MDData)typeof(FormMain).GetField("myMDData", Any).GetValue(null)).GetProprietyEstimate("2024", ref nulls);
+            DataTable expected = Get<MDData>(main, "myMDData").GetProprietyEstimate("2024", ref nulls);
             List<ProprietyEstimateControl> rows = Get<TableLayoutPanel>(view, "tbLayoutpn_Controls").Controls.Cast<ProprietyEstimateControl>().ToList();
 
             Assert.Equal("2024 년", Get<Label>(view, "lbPeriod").Text);
@@ -188,7 +145,7 @@ namespace DradaRel.Tests
             DataGridView list = Get<DataGridView>(manager, "ndgvSAMFileList");
             Assert.Equal("12345678_202402.L01", list[0, 0].Value.ToString().Trim());
 
-            Call(manager, "ndgvSAMFileList_CellMouseClick", list, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Call(manager, "ndgvSAMFileList_CellMouseClick", list, Mouse(0, 0));
             Form view = Get<Form>(main, "fmSamView");
             Shown(main, view);
 

@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using DradaRel.DBCtrl;
 using Xunit;
@@ -10,13 +14,71 @@ namespace DradaRel.Tests
 {
     /// <summary>
     /// Test data: small SAM files written field by field from ClassField's SAM list, uploaded
-    /// through MDData as FormSAMFileManager does, and the start as Program.Main runs it after a
-    /// passing licence check.
+    /// through MDData as FormSAMFileManager does, the start as Program.Main runs it after a
+    /// passing licence check, and the reflection and message-box helpers the tests share.
     /// </summary>
     internal static class TestSam
     {
         public const string Hospital = "12345678";
-        static bool m_scoreManagerSet;
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        /// <summary>A field of o, private or static alike.</summary>
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, Any).SetValue(o, value);
+        }
+
+        public static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, Any).Invoke(o, args);
+        }
+
+        /// <summary>The last open form of type T (null if none), after its messages are handled.</summary>
+        public static T Opened<T>() where T : Form
+        {
+            T form = Application.OpenForms.OfType<T>().LastOrDefault();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>A left click on a grid cell.</summary>
+        public static DataGridViewCellMouseEventArgs Mouse(int column, int row)
+        {
+            return new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        /// <summary>Runs the action, answering each modal form (message box or dialog) it shows;
+        /// returns those forms.</summary>
+        public static List<Form> Answering(DialogResult answer, Action action)
+        {
+            List<Form> answered = new List<Form>();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Modal)
+                    {
+                        if (!answered.Contains(f)) answered.Add(f);
+                        f.DialogResult = answer;
+                    }
+            };
+            t.Start();
+            try { action(); }
+            finally { t.Dispose(); }
+            return answered;
+        }
+
+        /// <summary>ScoreManager's tables, set once per run (a second SetScoreManager adds them again).</summary>
+        public static void SetScoreManager()
+        {
+            if (ScoreManager.listScore.Count == 0)
+                ScoreManager.SetScoreManager();
+        }
 
         /// <summary>One record: 091 + every SAM field at its width ("column=value" overrides the
         /// default, which is zeros; the name, resident number and dates have their own).</summary>
@@ -94,27 +156,80 @@ namespace DradaRel.Tests
         }
 
         /// <summary>Two months of three patients: A continues both months, B only the first, C is
-        /// admitted in the second.</summary>
+        /// admitted in the second; kimaJan / kimaFeb set A's fields ("column=value").</summary>
+        public static string[] TwoMonthFiles(string[] kimaJan = null, string[] kimaFeb = null)
+        {
+            return new[]
+            {
+                WriteFile("202401", Record("KIMA", "4001011000001", "20231201", "2", "20240105", kimaJan ?? new string[0]),
+                                    Record("LEEB", "5002022000002", "20240102", "1", "20240103")),
+                WriteFile("202402", Record("KIMA", "4001011000001", "20231201", "2", "20240205", kimaFeb ?? new string[0]),
+                                    Record("PARKC", "3003031000003", "20240201", "1", "20240202")),
+            };
+        }
+
         public static void UploadTwoMonths(MDData md)
         {
-            Upload(md,
-                WriteFile("202401", Record("KIMA", "4001011000001", "20231201", "2", "20240105"),
-                                    Record("LEEB", "5002022000002", "20240102", "1", "20240103")),
-                WriteFile("202402", Record("KIMA", "4001011000001", "20231201", "2", "20240205"),
-                                    Record("PARKC", "3003031000003", "20240201", "1", "20240202")));
+            Upload(md, TwoMonthFiles());
+        }
+
+        /// <summary>A new database with the given files uploaded; the file manager then reloads
+        /// its list, which sets the start month.</summary>
+        public static MDData Uploaded(params string[] files)
+        {
+            SetScoreManager();
+            MDData md = NewDatabase();
+            Upload(md, files);
+            md.GetSAMFileList(Hospital);
+            return md;
+        }
+
+        public static MDData TwoMonths(string[] kimaJan = null, string[] kimaFeb = null)
+        {
+            return Uploaded(TwoMonthFiles(kimaJan, kimaFeb));
         }
 
         /// <summary>What Program.Main does after a passing licence check, with the test's
-        /// hospital; the database starts empty.</summary>
-        public static FormMain StartMain()
+        /// hospital; the database starts empty, then upload (if any) goes through FormMain's own
+        /// MDData and the list is reloaded as FormSAMFileManager.UpFile ends an upload.</summary>
+        public static FormMain StartMain(Action<MDData> upload = null)
         {
             NewDatabase();
-            if (!m_scoreManagerSet && ScoreManager.listScore.Count == 0)
+            SetScoreManager();
+            FormMain main = new FormMain("20301231");
+            IntPtr handle = main.Handle;   // bwWait's Invoke needs the window
+            if (upload != null)
             {
-                ScoreManager.SetScoreManager();
-                m_scoreManagerSet = true;
+                MDData md = Get<MDData>(main, "myMDData");
+                upload(md);
+                md.GetSAMFileList(Hospital);
             }
-            return new FormMain("20301231");
+            return main;
+        }
+
+        /// <summary>Clicks a menu item and pumps messages until bwWait has shown the view.</summary>
+        public static void ClickMenu(FormMain main, string menuItem)
+        {
+            Get<ToolStripMenuItem>(main, menuItem).PerformClick();
+            WaitFor(Get<BackgroundWorker>(main, "bwWait"));
+        }
+
+        /// <summary>The view's pnClient is the one in FormMain's client panel.</summary>
+        public static void Shown(FormMain main, Form view)
+        {
+            Assert.Same(main.pnClient, Get<Panel>(view, "pnClient").Parent);
+        }
+
+        /// <summary>Pumps messages until the worker is done (30 s at most).</summary>
+        public static void WaitFor(BackgroundWorker bw)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (bw.IsBusy && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Application.DoEvents();
         }
     }
 }

@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DradaRel.DBCtrl;
 using Nevron.UI.WinForm.Controls;
 using Xunit;
+using static DradaRel.Tests.TestSam;
 
 namespace DradaRel.Tests
 {
@@ -17,10 +17,6 @@ namespace DradaRel.Tests
     /// </summary>
     public class ViewTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
         static void Click(object view, string handler) { Call(view, handler, view, EventArgs.Empty); }
 
         static T Open<T>(MDData md) where T : Form, new()
@@ -28,32 +24,11 @@ namespace DradaRel.Tests
             T view = new T();
             Form main = new Form();
             main.Show();
-            F<Control>(view, "pnClient").Parent = main;
+            Get<Control>(view, "pnClient").Parent = main;
             view.GetType().GetMethod("SetMDData").Invoke(view, new object[] { md });
             view.GetType().GetMethod("InitializeForm", Type.EmptyTypes).Invoke(view, null);
             Application.DoEvents();
             return view;
-        }
-
-        /// <summary>A new database with the given files uploaded; the file manager then reloads
-        /// its list, which sets the start month.</summary>
-        static MDData Uploaded(params string[] files)
-        {
-            if (ScoreManager.listScore.Count == 0)
-                ScoreManager.SetScoreManager();
-            MDData md = TestSam.NewDatabase();
-            TestSam.Upload(md, files);
-            md.GetSAMFileList(TestSam.Hospital);
-            return md;
-        }
-
-        static MDData TwoMonths(params string[] kimaFeb)
-        {
-            return Uploaded(
-                TestSam.WriteFile("202401", TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240105"),
-                                            TestSam.Record("LEEB", "5002022000002", "20240102", "1", "20240103")),
-                TestSam.WriteFile("202402", TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240205", kimaFeb),
-                                            TestSam.Record("PARKC", "3003031000003", "20240201", "1", "20240202")));
         }
 
         /// <summary>In a coma with an ADL sum of at least 11: the top class's 혼수.</summary>
@@ -64,27 +39,13 @@ namespace DradaRel.Tests
             return Enumerable.Range(0, g.RowCount).Select(r => (string)g[col, r].Value).ToArray();
         }
 
-        /// <summary>Runs the action, answering each message box it shows.</summary>
-        static void Answering(DialogResult answer, Action action)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.Modal) f.DialogResult = answer;
-            };
-            t.Start();
-            try { action(); }
-            finally { t.Dispose(); }
-        }
-
         [Fact]
         public void PatScoreShowsSixMonthsAndMergesEmptyMonths()
         {
             FormPatScore view = Open<FormPatScore>(TwoMonths());
-            DataGridView grid = F<DataGridView>(view, "ndgvData");
+            DataGridView grid = Get<DataGridView>(view, "ndgvData");
 
-            Assert.Equal("2023년 9월 ~ 2024년 2월", F<Label>(view, "lbPeriod").Text);
+            Assert.Equal("2023년 9월 ~ 2024년 2월", Get<Label>(view, "lbPeriod").Text);
             Assert.Equal(new[] { "KIMA", "LEEB", "PARKC" }, Column(grid, 0));
             Assert.Equal("선택입원군\r\n\r\n4(1,1,1,1)", grid[11, 0].Value);
             // LEEB has no February: one cell spans both halves of the month.
@@ -93,11 +54,11 @@ namespace DradaRel.Tests
             Assert.Equal(2, feb.ColumnSpan);
             Assert.Same(feb, ((DataGridViewTextBoxCellEx)grid[12, 1]).OwnerCell);
 
-            F<ComboBox>(view, "cmbYear").Text = "2024";
-            F<TextBox>(view, "tbMonth").Text = "1";
+            Get<ComboBox>(view, "cmbYear").Text = "2024";
+            Get<TextBox>(view, "tbMonth").Text = "1";
             Click(view, "nbtInquiry_Click");
 
-            Assert.Equal("2023년 8월 ~ 2024년 1월", F<Label>(view, "lbPeriod").Text);
+            Assert.Equal("2023년 8월 ~ 2024년 1월", Get<Label>(view, "lbPeriod").Text);
             Assert.Equal(new[] { "KIMA", "LEEB" }, Column(grid, 0));
         }
 
@@ -105,15 +66,15 @@ namespace DradaRel.Tests
         public void PatClassDecSearchesAnotherMonth()
         {
             FormPatClassDec view = Open<FormPatClassDec>(TwoMonths());
-            DataGridView grid = F<DataGridView>(view, "ndgvData");
-            Assert.Equal("2024년 02월 (2명)", F<Label>(view, "lbPeriod").Text);
+            DataGridView grid = Get<DataGridView>(view, "ndgvData");
+            Assert.Equal("2024년 02월 (2명)", Get<Label>(view, "lbPeriod").Text);
             Assert.Equal(new[] { "KIMA", "PARKC" }, Column(grid, 0));
 
-            F<ComboBox>(view, "cmbYear").Text = "2024";
-            F<TextBox>(view, "tbMonth").Text = "1";
+            Get<ComboBox>(view, "cmbYear").Text = "2024";
+            Get<TextBox>(view, "tbMonth").Text = "1";
             Click(view, "nbtInquiry_Click");
 
-            Assert.Equal("2024년 1월 (2명)", F<Label>(view, "lbPeriod").Text);
+            Assert.Equal("2024년 1월 (2명)", Get<Label>(view, "lbPeriod").Text);
             Assert.Equal(new[] { "KIMA", "LEEB" }, Column(grid, 0));
             Assert.Equal(new[] { "선택입원군", "선택입원군" }, Column(grid, 1));
             Assert.Equal("4(1,1,1,1)", grid[2, 1].Value);
@@ -122,8 +83,8 @@ namespace DradaRel.Tests
         [Fact]
         public void PatScoreComCountsEachClassPerMonth()
         {
-            FormPatScoreCom view = Open<FormPatScoreCom>(TwoMonths(Coma));
-            DataGridView grid = F<DataGridView>(view, "ndgvData");
+            FormPatScoreCom view = Open<FormPatScoreCom>(TwoMonths(kimaFeb: Coma));
+            DataGridView grid = Get<DataGridView>(view, "ndgvData");
 
             Assert.Equal(new[] { "1월", "2월" }, new[] { grid[1, 0].Value, grid[3, 0].Value });
             // January: both in the elective class; February: KIMA in a coma is in the top class.
@@ -136,8 +97,8 @@ namespace DradaRel.Tests
         [Fact]
         public void ClassOfDetailCountsTheMainClassOfTheMonth()
         {
-            FormClassOfDetail view = Open<FormClassOfDetail>(TwoMonths(Coma));
-            DataGridView grid = F<DataGridView>(view, "ndgvData");
+            FormClassOfDetail view = Open<FormClassOfDetail>(TwoMonths(kimaFeb: Coma));
+            DataGridView grid = Get<DataGridView>(view, "ndgvData");
 
             Assert.Equal("혼수", grid[1, 2].Value);
             // Column 4 is February's main class; January (column 2) has none.
@@ -151,10 +112,10 @@ namespace DradaRel.Tests
         [Fact]
         public void ReportListsTheChecksThatFindPatients()
         {
-            FormReport view = Open<FormReport>(TwoMonths("pat_weight_sure=1", "pat_weight=0150"));
+            FormReport view = Open<FormReport>(TwoMonths(kimaFeb: new[] { "pat_weight_sure=1", "pat_weight=0150" }));
 
-            MonthReportControl[] reports = F<Panel>(view, "panel1").Controls.OfType<MonthReportControl>().ToArray();
-            Assert.Equal("2024년 02월 리포트", F<Label>(view, "lbFormName").Text);
+            MonthReportControl[] reports = Get<Panel>(view, "panel1").Controls.OfType<MonthReportControl>().ToArray();
+            Assert.Equal("2024년 02월 리포트", Get<Label>(view, "lbFormName").Text);
             MonthReportControl under20 = reports.Single(r => r.lbReportTitle.Text == "성인이면서 체중이 20kg보다 적은 환자 (1명)");
             Assert.Equal("KIMA", under20.nDataReport[0, 0].Value);
             Assert.Equal("15kg", under20.nDataReport[2, 0].Value);
@@ -164,14 +125,14 @@ namespace DradaRel.Tests
         public void FilterShowsTheChosenColumns()
         {
             FormFilter view = Open<FormFilter>(TwoMonths());
-            NCheckBox[][] boxes = F<NCheckBox[][]>(view, "ncbElements");
+            NCheckBox[][] boxes = Get<NCheckBox[][]>(view, "ncbElements");
             boxes[0][0].Checked = true;    // A. 입원일
             boxes[3][4].Checked = true;    // D. 식사하기
 
-            F<NComboBox>(view, "nCBYear").Text = "202402";
+            Get<NComboBox>(view, "nCBYear").Text = "202402";
             Click(view, "nbtLoadBarChart_Click");
 
-            DataTable shown = (DataTable)F<NDataGridView>(view, "ndgvFilter").DataSource;
+            DataTable shown = (DataTable)Get<NDataGridView>(view, "ndgvFilter").DataSource;
             Assert.Equal(new[] { "입원일", "식사하기" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => n == "입원일" || n == "식사하기").ToArray());
             Assert.Equal(2, shown.Rows.Count);
         }
@@ -180,21 +141,21 @@ namespace DradaRel.Tests
         public void ADLAvgAveragesTheMonthsScores()
         {
             // Dressing scores 3 and 4 count as 4 and 5.
-            FormADLAvg view = Open<FormADLAvg>(Uploaded(TestSam.WriteFile("202402",
+            FormADLAvg view = Open<FormADLAvg>(Uploaded(WriteFile("202402",
                 TestSam.Record("KIMA", "4001011000001", "20231201", "2", "20240205", "pat_dress_ability=3"),
                 TestSam.Record("PARKC", "3003031000003", "20240201", "1", "20240202", "pat_dress_ability=4"))));
 
-            DataTable adl = F<DataTable>(view, "dtADL");
+            DataTable adl = Get<DataTable>(view, "dtADL");
             Assert.Equal("9", adl.Rows[0]["옷벗고입기"].ToString());
             Assert.Equal("4.5", adl.Rows[1]["옷벗고입기"].ToString());
-            Assert.Equal(4.5, F<Nevron.Chart.WinForm.NChartControl>(view, "nChart").Charts[0].Series[0].Values.GetDouble(0));
+            Assert.Equal(4.5, Get<Nevron.Chart.WinForm.NChartControl>(view, "nChart").Charts[0].Series[0].Values.GetDouble(0));
         }
 
         [Fact]
         public void ProprietyEstimate3ScoresTheYear()
         {
             FormProprietyEstimate3 view = Open<FormProprietyEstimate3>(TwoMonths());
-            DataGridView grid = F<DataGridView>(view, "ndgvData");
+            DataGridView grid = Get<DataGridView>(view, "ndgvData");
 
             Assert.Equal("욕창이 새로 생긴 환자분율", grid[0, 8].Value);
             Assert.Equal(new object[] { "0%", "5", "12" }, new[] { grid[1, 8].Value, grid[2, 8].Value, grid[3, 8].Value });
@@ -206,13 +167,13 @@ namespace DradaRel.Tests
         {
             MDData md = TwoMonths();
             FormAR view = Open<FormAR>(md);
-            DataGridView grid = F<DataGridView>(view, "ndgvData");
+            DataGridView grid = Get<DataGridView>(view, "ndgvData");
             Assert.Equal(new[] { "KIMA", "PARKC" }, Column(grid, 0));
 
             Call(view, "ndgvData_CellClick", grid, new DataGridViewCellEventArgs(3, 1));
             Click(view, "nButton1_Click");
 
-            DataGridView again = F<DataGridView>(Open<FormAR>(md), "ndgvData");
+            DataGridView again = Get<DataGridView>(Open<FormAR>(md), "ndgvData");
             Assert.Equal(new[] { "", "√" }, Column(again, 3));
             Assert.Equal(new[] { "", "" }, Column(again, 4));
         }
@@ -222,7 +183,7 @@ namespace DradaRel.Tests
         {
             FormAR view = Open<FormAR>(TwoMonths());
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
-            view.GetType().GetField("SaveFilePath", Any).SetValue(view, path);
+            Set(view, "SaveFilePath", path);
 
             Answering(DialogResult.OK, () => Call(view, "ChangeExcel"));
 

@@ -497,9 +497,10 @@ namespace DradaRel
                 {
                     GalnetraScoreClass score = ScoreManager.dicScore[scorename];
                     int numberofDetail = score.listScoreName.Count;
-                    // A score with no details uses one row. A score with details uses one row per
-                    // detail plus a summary row, and this order must match the table's row order.
-                    if (numberofDetail == 0)
+                    // A score whose only detail is its own name uses one row, as the table has one
+                    // row per score. A score with more details uses one row per detail plus a
+                    // summary row, and this order must match the table's row order.
+                    if (numberofDetail <= 1)
                     {
                         string clickCount;
                         // A DBNull count or percent shows as blank.
@@ -621,8 +622,8 @@ namespace DradaRel
             this.mReportView.LocalReport.SetParameters(rpstr[0]);
 
             int monthNum = 12;                                                                                          //월 수            
-            // The array holds 40 rows per month, including the total row.
-            int scoreItem = 40;
+            // The array holds 41 rows per month: the 40 detail rows and the total row.
+            int scoreItem = 41;
             int pCount = scoreItem * monthNum;
 
             int rowsCount = pCount;
@@ -642,7 +643,7 @@ namespace DradaRel
                 {
                     // This score has no rows in the table, so it is skipped without moving the row
                     // cursor.
-                    if (scorename == "신체기능저하") continue;
+                    if (scorename == "선택입원군") continue;
 
                     GalnetraScoreClass score = ScoreManager.dicScore[scorename];
                     // Rows here follow listClassOfDet, not listScoreName as in report 4.

@@ -11,8 +11,8 @@ namespace DradaRel.Tests
 {
     /// <summary>
     /// FormMain as Program.Main builds it after a passing licence check: SAM files uploaded
-    /// through the SAM file manager, then each menu item's view, the help items, the product
-    /// information and the end; and CheckIni's per-month list in md.dat.
+    /// through the SAM file manager, then each menu item's view, the introduction, the help items,
+    /// the product information and the end; and CheckIni's per-month list in md.dat.
     /// </summary>
     public class StartTests
     {
@@ -99,6 +99,17 @@ namespace DradaRel.Tests
             FormMain main = StartMain();
             List<Form> shown = Answering(DialogResult.OK, () => Get<ToolStripMenuItem>(main, "제품정보ToolStripMenuItem").PerformClick());
             Assert.IsType<AboutBoxDradaRel>(shown.Single());
+        }
+
+        [Fact]
+        public void IntroductionShowsItsPageAndHandsTheSlidesToPowerPoint()
+        {
+            FormMain main = StartMain();
+            int opened = Microsoft.Office.Interop.PowerPoint.Application.OpenedPaths.Count;
+            List<Form> shown = Answering(DialogResult.OK, () => Get<ToolStripMenuItem>(main, "소개ToolStripMenuItem").PerformClick());
+            Assert.Empty(shown);
+            Shown(main, Get<Form>(main, "fmEmr"));
+            Assert.EndsWith("EMR.ppt", Microsoft.Office.Interop.PowerPoint.Application.OpenedPaths.Skip(opened).Single());
         }
 
         [Theory]

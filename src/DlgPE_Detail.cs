@@ -14,8 +14,6 @@ namespace DradaRel
     {
         internal DataTable tb_DetailData;
         private string SaveFilePath = null;
-        private string curYear;
-        private string curMonth;
 
         public DlgPE_Detail()
         {
@@ -26,8 +24,6 @@ namespace DradaRel
         {
             lbTitle.Text = _curYear + "년 " + _curMonth + "월 " + TitleText.Replace("보기", "상세");
             this.Text = lbTitle.Text;
-            curYear = _curYear;
-            curMonth = _curMonth;
             tb_DetailData = _tb_Data;
             ndgvPEDetail.DataSource = tb_DetailData;
 

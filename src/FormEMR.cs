@@ -129,18 +129,11 @@ namespace DradaRel
         public void ShowPPEMR()
         {
             strFileName = System.Windows.Forms.Application.StartupPath + "\\EMR.ppt";
-            try
-            {
-                pptApp = new Microsoft.Office.Interop.PowerPoint.Application();
-                pptApp.PresentationBeforeClose += Application_PresentationBeforeClose;
-                ppt = pptApp.Presentations.Open(strFileName);
-                slideWindow = ppt.SlideShowSettings.Run();
-                BringWindowToTop(new IntPtr(slideWindow.HWND));
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("소개 슬라이드를 열 수 없습니다.\r\n" + ex.Message);
-            }
+            pptApp = new Microsoft.Office.Interop.PowerPoint.Application();
+            pptApp.PresentationBeforeClose += Application_PresentationBeforeClose;
+            ppt = pptApp.Presentations.Open(strFileName);
+            slideWindow = ppt.SlideShowSettings.Run();
+            BringWindowToTop(new IntPtr(slideWindow.HWND));
         }
 
         /// <summary>

@@ -217,7 +217,7 @@ namespace DradaRel
         /// </summary>
         private void nbtSave_Click(object sender, EventArgs e)
         {
-            if (st_Data == null || InitialYear == "")
+            if (st_Data == null)
             {
                 MessageBox.Show("저장할 년도의 데이터가 없습니다.", "DradaRel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -236,7 +236,7 @@ namespace DradaRel
                     if (strValue == "") strValue = "0";
 
                     double dValue;
-                    if (!double.TryParse(strValue, out dValue) || dValue < 0)
+                    if (!double.TryParse(strValue, out dValue))
                     {
                         MessageBox.Show((m + 1).ToString() + "월 " + m_ItemNames[i] + "에 숫자를 기입하세요.", "DradaRel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         ndgvData.CurrentCell = ndgvData[m + 1, i];

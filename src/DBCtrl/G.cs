@@ -1,5 +1,3 @@
-using System;
-
 namespace DradaRel.DBCtrl
 {
     /// <summary>

@@ -166,7 +166,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbCommand : IDisposable
+    public sealed class OleDbCommand
     {
         internal readonly SqliteCommand Inner = new SqliteCommand();
         string commandText;

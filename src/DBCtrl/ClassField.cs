@@ -1003,7 +1003,7 @@ namespace DradaRel.DBCtrl
                 Convert.ToInt32(dbPatScore[173]) == 1 && Convert.ToInt32(dbPatScore[181]) == 1 && Convert.ToInt32(dbPatScore[182]) == 1 && iPat_sensor_sum >= 9) ? 1 : 0;
 
             int _의료고도군_산소요법_YN;
-            _의료고도군_산소요법_YN = (Convert.ToInt32(dbPatScore[196]) == 1 && Convert.ToDouble(dbPatScore[197]) <= 900 && Convert.ToInt32(dbPatScore[198]) >= 7) ?
+            _의료고도군_산소요법_YN = (Convert.ToInt32(dbPatScore[196]) == 1 && Convert.ToDouble(dbPatScore[197]) <= 90 && Convert.ToInt32(dbPatScore[198]) >= 7) ?
                 1 : 0;
 
             int _의료고도군_ADL10이하_YN;
@@ -2068,7 +2068,7 @@ namespace DradaRel.DBCtrl
                 intHighSum += (Convert.ToInt32(dbJukJung[201].ToString()) == 1) ? 1 : 0;
                 intHighSum += (Convert.ToInt32(dbJukJung[86]) == 1 && Convert.ToInt32(dbJukJung[173]) == 1 &&
                     Convert.ToInt32(dbJukJung[181]) == 1 && Convert.ToInt32(dbJukJung[182]) == 1 && intAdlSum >= 9) ? 1 : 0;
-                intHighSum += (Convert.ToInt32(dbJukJung[196].ToString()) == 1 && Convert.ToDouble(dbJukJung[197].ToString()) < 900 &&
+                intHighSum += (Convert.ToInt32(dbJukJung[196].ToString()) == 1 && Convert.ToDouble(dbJukJung[197].ToString()) < 90 &&
                     Convert.ToInt32(dbJukJung[198].ToString()) >= 7) ? 1 : 0;
                 intHighSum += ((Convert.ToInt32(dbJukJung[202]) == 1 || Convert.ToInt32(dbJukJung[205]) == 1) && intAdlSum <= 10) ? 1 : 0;
 
@@ -2231,14 +2231,14 @@ namespace DradaRel.DBCtrl
             if (dbJukJung[5].ToString() != "1")
             {
                 // _listArr[4] counts diabetics (pat_real_diabetes or pat_diabetes). _listArr[5]
-                // counts those with an HbA1c value from 40 to 85 measured within 90 days before
+                // counts those with an HbA1c value from 4.0 to 8.5 measured within 90 days before
                 // pat_write_date.
                 if (dbJukJung[210].ToString() == "1" || dbJukJung[86].ToString() == "1")
                 {
                     __listArr4[rst]++;
                     if (dbJukJung[90].ToString() == "1" &&
-                        Convert.ToDecimal(dbJukJung[91]) <= 85 &&
-                        Convert.ToDecimal(dbJukJung[91]) >= 40 &&
+                        Convert.ToDecimal(dbJukJung[91]) <= 8.5m &&
+                        Convert.ToDecimal(dbJukJung[91]) >= 4 &&
                         dbJukJung[92].ToString().Length == 8 &&
                         Convert.ToInt32(dbJukJung[92]) < Convert.ToInt32(dbJukJung[6]))
                     {

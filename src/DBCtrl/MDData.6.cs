@@ -289,7 +289,7 @@ namespace DradaRel.DBCtrl
                         int rCheck7224 = Convert.ToInt32(curValue[201].ToString()) == 1 ? 1 : 0;
                         int rCheck721A = Convert.ToInt32(curValue[86]) == 1 && Convert.ToInt32(curValue[173]) == 1 && Convert.ToInt32(curValue[181]) == 1
                             && Convert.ToInt32(curValue[182]) == 1 && cntcheck >= 9 ? 1 : 0;
-                        int rCheck7225 = Convert.ToInt32(curValue[196].ToString()) == 1 && Convert.ToDouble(curValue[197].ToString()) <= 900
+                        int rCheck7225 = Convert.ToInt32(curValue[196].ToString()) == 1 && Convert.ToDouble(curValue[197].ToString()) <= 90
                             && Convert.ToInt32(curValue[198]) >= 7 ? 1 : 0;
                         // This is the counterpart of the top-level test: fields 202/205 with a
                         // score of 10 or less land here instead.

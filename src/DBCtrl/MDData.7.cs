@@ -105,7 +105,7 @@ namespace DradaRel.DBCtrl
 						t13 = ((Convert.ToInt32(objs[155]) == 1) && ((Convert.ToInt32(objs[157]) >= 3) || ((Convert.ToInt32(objs[157]) == 2) && (Convert.ToInt32(objs[158]) >= 2))) && (Convert.ToInt32(objs[156]) >= 7) ? 1 : 0);
 						t14 = (Convert.ToInt32(objs[201].ToString()) == 1 ? 1 : 0);
 						t15 = ((Convert.ToInt32(objs[86]) == 1) && (Convert.ToInt32(objs[173]) == 1) && (Convert.ToInt32(objs[181]) == 1) && (Convert.ToInt32(objs[182]) == 1) && totalScore >= 9 ? 1 : 0);
-						t16 = ((Convert.ToInt32(objs[196].ToString()) == 1) && (Convert.ToDouble(objs[197].ToString()) <= 900) && (Convert.ToInt32(objs[198]) >= 7) ? 1 : 0);
+						t16 = ((Convert.ToInt32(objs[196].ToString()) == 1) && (Convert.ToDouble(objs[197].ToString()) <= 90) && (Convert.ToInt32(objs[198]) >= 7) ? 1 : 0);
 						// A score of 11 or more with 202 or 205 set already gave 의료최고도 above, so
 						// this rule only catches the same flags with a score of 10 or less.
 						t17 = ((Convert.ToInt32(objs[202]) == 1 || Convert.ToInt32(objs[205]) == 1) && totalScore <= 10 ? 1 : 0);
@@ -286,7 +286,7 @@ namespace DradaRel.DBCtrl
 						t13 = ((Convert.ToInt32(objs[155]) == 1) && ((Convert.ToInt32(objs[157]) >= 3) || ((Convert.ToInt32(objs[157]) == 2) && (Convert.ToInt32(objs[158]) >= 2))) && (Convert.ToInt32(objs[156]) >= 7) ? 1 : 0);
 						t14 = (Convert.ToInt32(objs[201].ToString()) == 1 ? 1 : 0);
 						t15 = ((Convert.ToInt32(objs[86]) == 1) && (Convert.ToInt32(objs[173]) == 1) && (Convert.ToInt32(objs[181]) == 1) && (Convert.ToInt32(objs[182]) == 1) && totalScore >= 9 ? 1 : 0);
-						int t16 = ((Convert.ToInt32(objs[196].ToString()) == 1) && (Convert.ToDouble(objs[197].ToString()) <= 900) && (Convert.ToInt32(objs[198]) >= 7) ? 1 : 0);
+						int t16 = ((Convert.ToInt32(objs[196].ToString()) == 1) && (Convert.ToDouble(objs[197].ToString()) <= 90) && (Convert.ToInt32(objs[198]) >= 7) ? 1 : 0);
 						// A score of 11 or more with 202 or 205 set already gave 의료최고도, so this
 						// rule only catches the same flags with a score of 10 or less.
 						int t17 = ((Convert.ToInt32(objs[202]) == 1 || Convert.ToInt32(objs[205]) == 1) && totalScore <= 10 ? 1 : 0);

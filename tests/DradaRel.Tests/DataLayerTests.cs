@@ -120,5 +120,25 @@ namespace DradaRel.Tests
             Assert.Equal(TwoMonths, Rows(md.tb_PatientScoreCal));
             Assert.Equal("202402", md.strStartYearMonth);
         }
+
+        /// <summary>Double fields are stored as read (one decimal): oxygen with SpO2 92.0% is not
+        /// 산소요법 and 88.0% is, in the class rule and in the indicators' tier (so only OXA, a
+        /// long stay, is in the long-stay rate); an HbA1c of 6.5 counts as measured.</summary>
+        [Fact]
+        public void RulesCompareDoubleFieldsAsStored()
+        {
+            string[] oxygen = { "pat_oxypathy=1", "pat_oxypathy_date=30" };
+            MDData md = TestSam.Uploaded(TestSam.WriteFile("202401",
+                TestSam.Record("OXA", "4001011000001", "20230101", "2", "20240105", oxygen.Concat(new[] { "pat_spo2=0920", "pat_first_date=20230801",
+                    "pat_diabetes=1", "pat_hba_sure=1", "pat_hba_score=065", "pat_hba_date=20231215" }).ToArray()),
+                TestSam.Record("OXB", "5002022000002", "20240102", "2", "20240103", oxygen.Concat(new[] { "pat_spo2=0880" }).ToArray())));
+
+            Assert.Equal(new[] { "OXA 0", "OXB 1" }, md.tb_PatientScoreCal.Rows.Cast<DataRow>()
+                .Select(r => r["pat_patient_name"].ToString().Trim() + " " + r["pat_oxypathy"]).OrderBy(s => s).ToArray());
+            int empty = 0;
+            DataTable rates = md.GetProprietyEstimate("2024", ref empty);
+            Assert.Equal("100", rates.Rows[2][0]);
+            Assert.Equal("100", rates.Rows[3][0]);
+        }
     }
 }

@@ -98,8 +98,6 @@ namespace DradaRel.DBCtrl
                 table.Columns.Add();    // 욕창 음부
                 table.Columns.Add();    // 욕창 둔부
                 table.Columns.Add();    // 욕창 기타
-                table.Columns.Add();    // 피부문제 group
-                table.Columns.Add();    // 피부문제 발
 
                 for (int i = 0; i < tb_SAMData.DefaultView.Count; i++)
                 {

@@ -112,13 +112,17 @@ namespace DradaRel.Tests
         [Fact]
         public void ReportListsTheChecksThatFindPatients()
         {
-            FormReport view = Open<FormReport>(TwoMonths(kimaFeb: new[] { "pat_weight_sure=1", "pat_weight=0150" }));
+            FormReport view = Open<FormReport>(TwoMonths(kimaFeb: new[] { "pat_weight_sure=1", "pat_weight=0150", "pat_second_bedsore=1" }));
 
             MonthReportControl[] reports = Get<Panel>(view, "panel1").Controls.OfType<MonthReportControl>().ToArray();
             Assert.Equal("2024년 02월 리포트", Get<Label>(view, "lbFormName").Text);
             MonthReportControl under20 = reports.Single(r => r.lbReportTitle.Text == "성인이면서 체중이 20kg보다 적은 환자 (1명)");
             Assert.Equal("KIMA", under20.nDataReport[0, 0].Value);
             Assert.Equal("15kg", under20.nDataReport[2, 0].Value);
+            // Check 10 (a stage-2 bed sore, no treatment) copies its table's values into its 11 columns.
+            MonthReportControl bedSore = reports.Single(r => r.lbReportTitle.Text.StartsWith("욕창 2단계 이상에"));
+            Assert.Equal(new object[] { "KIMA", "1", "0", "0", "0", "0", "0", "X", "X", "X", "X" },
+                bedSore.nDataReport.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
         }
 
         [Fact]

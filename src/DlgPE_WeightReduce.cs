@@ -213,7 +213,7 @@ namespace DradaRel
             StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default);
 
             // The content is HTML markup. Excel opens the file despite the .xls name.
-            string HTML = "<title>GalneTra - " + PatManager.HospitalName + " " + curYear + "년 " + curMonth + "전월비교5%이상 체중감소 환자분율</title>";
+            string HTML = "<title>GalneTra - " + PatManager.HospitalName + " " + curYear + "년 " + curMonth + "월 전월비교5%이상 체중감소 환자분율</title>";
             sw.Write(HTML);
 
             sw.Write("<body class='background_sub'><br><p><br><p>");

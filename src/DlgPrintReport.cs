@@ -820,10 +820,11 @@ namespace DradaRel
                 for (int monthidx = 0; monthidx < 12; monthidx++)
                 {
                     string monthText = (monthidx + 1).ToString() + "월";
-                    // Columns 0 to 11 are the months. A DBNull cell prints as "%" alone.
+                    // Columns 0 to 11 are the months. A DBNull cell prints as "%" alone; "-1" (no
+                    // month to compare with) prints blank, as on the screen.
                     string prop = tb_Data.Rows[scoreidx][monthidx].ToString();
 
-                    pScore[rowCnt] = new tblProprietyEstimate(score.Title, monthText, prop + "%");
+                    pScore[rowCnt] = new tblProprietyEstimate(score.Title, monthText, prop == "-1" ? "" : prop + "%");
 
                     rowCnt++;
                 }

@@ -280,10 +280,12 @@ namespace DradaRel
             foreach (DataRow testRw in tb_Data.Rows)
             {
                 // Each table row holds one column per month and is read by month position, so
-                // month "03" reads column 2. A value of "-1" leaves the value cell blank.
+                // month "03" reads column 2. A value of "-1" (no month to compare with) leaves the
+                // value cell blank and the standard score "?", so the totals leave it out.
                 if (testRw[Convert.ToInt32(InitialMonth) - 1].ToString() == "-1")
                 {
                     ndgvData[1, 2 + cnt].Value = "";
+                    ndgvData[2, 2 + cnt].Value = "?";
                     
                 }
                 else

@@ -336,7 +336,7 @@ namespace DradaRel.DBCtrl {
                                         else
                                             bFlag_가점Present = false;
 
-                                        if (nCountJumsu_Old >= 11 && (arr_MeasBPCD_Old[j] == 1 || arr_Insert5GradeEbl_Old[j] == 1 || arr_ADL6ScoreOption_Old[j] == 1 || arr_Persn_DailyPerfor_Old[j] == 1))
+                                        if (nCountJumsu_Old >= 11 && (arr_MeasBPCD_Old[j] == 1 || arr_ADL6ScoreOption_Old[j] == 1 || arr_Persn_DailyPerfor_Old[j] == 1))
                                             bFlag_가점Old = true;
                                         else
                                             bFlag_가점Old = false;

@@ -139,10 +139,7 @@ namespace DradaRel.Tests
         public void IndicatorDialogsListTheirPatients()
         {
             MDData md = TwoMonths(KimaJan, KimaFeb);
-            SetScoreManager();
-            ProprietyEstimateControl control = new ProprietyEstimateControl();
-            control.SetMDData(ref md);
-            Set(control, "curYear", "2024");
+            ProprietyEstimateControl control = Indicator(md, 0);
 
             // Every indicator opens for February; the MMSE one has no patients and stays shut.
             for (int pe = 0; pe <= 9; pe++)
@@ -170,6 +167,21 @@ namespace DradaRel.Tests
             Assert.Equal(new[] { "KIMA", "PARKC" }, Names(Opened<DlgPE_WeightDetail>().tb_DetailData, "이름"));
 
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.StartsWith("DlgPE")).ToArray()) f.Close();
+        }
+
+        [Fact]
+        public void ImpADLListsAfterAMonthScoringElevenOrMore()
+        {
+            // Four-item score 12 in January (not in a coma), 11 in February: KIMA improved.
+            MDData md = TwoMonths(new[] { "pat_eat=2", "pat_body_position=2", "pat_move_sit=2", "pat_use_toilet=2" },
+                                  new[] { "pat_eat=2", "pat_body_position=2", "pat_move_sit=2", "pat_use_toilet=1" });
+            ProprietyEstimateControl control = Indicator(md, 9);
+
+            Answering(DialogResult.OK, () => Call(control, "ShowDlgPEPatList", 1, "100%"));
+
+            DlgPE_ImpADL dlg = Opened<DlgPE_ImpADL>();
+            Assert.Equal(new[] { "분자:KIMA", "분모:KIMA" }, dlg.listGroup.Take(2).Select(g => g.Kind + ":" + string.Join(",", g.Names)));
+            dlg.Close();
         }
     }
 }

@@ -70,6 +70,8 @@ namespace DradaRel.Tests
             var rows = ((IEnumerable)report.DataSources.Single().Value).Cast<object>().Where(r => r != null)
                 .Select(r => string.Join(";", r.GetType().GetProperties().Select(p => p.GetValue(r))));
             Assert.Contains(row, rows.Select(r => r.Substring(0, Math.Min(r.Length, row.Length))));
+            // A month with no month to compare with ("-1") is blank, as on the screen.
+            Assert.DoesNotContain(rows, r => r.EndsWith("-1%"));
             dlg.Close();
         }
 
@@ -102,10 +104,7 @@ namespace DradaRel.Tests
             Assert.Contains("<td>PARKC</td>", Export(filter));
 
             // The indicator lists of February and their detail lists.
-            ProprietyEstimateControl control = new ProprietyEstimateControl();
-            control.SetMDData(ref md);
-            Set(control, "curYear", "2024");
-            control.SetPEClass(0);
+            ProprietyEstimateControl control = Indicator(md, 0);
             Answering(DialogResult.OK, () => Call(control, "ShowDlgPEPatList", 1, "100%"));
             DlgPE_UreIn ureIn = Opened<DlgPE_UreIn>();
             Assert.Contains("KIMA", Export(ureIn));

@@ -46,6 +46,17 @@ namespace DradaRel.Tests
             return form;
         }
 
+        /// <summary>The indicator control of 적정성(진료부분) for 2024 on md, showing indicator PEpe.</summary>
+        public static ProprietyEstimateControl Indicator(MDData md, int pe)
+        {
+            SetScoreManager();
+            ProprietyEstimateControl control = new ProprietyEstimateControl();
+            control.SetMDData(ref md);
+            Set(control, "curYear", "2024");
+            control.SetPEClass(pe);
+            return control;
+        }
+
         /// <summary>A left click on a grid cell.</summary>
         public static DataGridViewCellMouseEventArgs Mouse(int column, int row)
         {

@@ -164,6 +164,11 @@ namespace DradaRel.Tests
             Assert.Equal("욕창이 새로 생긴 환자분율", grid[0, 8].Value);
             Assert.Equal(new object[] { "0%", "5", "12" }, new[] { grid[1, 8].Value, grid[2, 8].Value, grid[3, 8].Value });
             Assert.Equal("22 + ?", grid[7, 13].Value);
+
+            // January has no month to compare with: its comparison rows score "?", out of the totals.
+            Get<ComboBox>(view, "nComboBox1").SelectedItem = "202401";
+            Assert.Equal(new object[] { "", "?", "?" }, new[] { grid[1, 8].Value, grid[2, 8].Value, grid[3, 8].Value });
+            Assert.Equal(new object[] { "1 + ?", "1.4 + ?" }, new[] { grid[2, 12].Value, grid[3, 12].Value });
         }
 
         [Fact]

@@ -31,6 +31,14 @@ namespace DradaRel
         }
 
         /// <summary>
+        /// 덮인 셀은 주인 셀의 값을 답한다 (합친 영역에는 주인 셀의 값 하나가 보인다).
+        /// </summary>
+        protected override object GetValue(int rowIndex)
+        {
+            return m_OwnerCell != null ? m_OwnerCell.GetValue(m_OwnerCell.RowIndex) : base.GetValue(rowIndex);
+        }
+
+        /// <summary>
         /// 예전 범위에서 덮었던 셀을 풀고 새 범위의 셀을 덮는다. 범위는 그리드 끝에서 잘린다.
         /// </summary>
         private void SetSpan(int columnSpan, int rowSpan)

@@ -24,7 +24,8 @@ namespace DradaRel
         public void SetProperty(int _row, int _column, string _year, MDData _MDData)
         {
             SubMain subMain = new SubMain(_row, _column, _year, _MDData);
-            tb_Data = subMain.SetSubMain();
+            // SetSubMain gives null for a row it has no list for (the total row): no patients.
+            tb_Data = subMain.SetSubMain() ?? new DataTable();
 
             lbTitle.Text = _year + "년 " + ((_column - 2) / 2 + 1).ToString() + "월 환자 리스트 (총" + tb_Data.Rows.Count.ToString() + "명)";
             ndgvData.DataSource = tb_Data;

@@ -361,8 +361,9 @@ namespace DradaRel
                 {
                     // A blank total for that month means no data, so no chart opens.
                     if (ndgvData[e.ColumnIndex, ndgvData.RowCount - 1].Value.ToString() == "") return;
-                    // The month number comes from the header text, for example "3월" becomes "3".
-                    string month = ndgvData.SelectedCells[0].Value.ToString().Replace("월", "");
+                    // The month number comes from the clicked header's text, for example "3월"
+                    // becomes "3".
+                    string month = ndgvData[e.ColumnIndex, e.RowIndex].Value.ToString().Replace("월", "");
                     double[] dThisArr = myMDData.GetPatScoreComPie(curYear, month);
 
                     DlgPatScoreComPie dlgPie = new DlgPatScoreComPie();

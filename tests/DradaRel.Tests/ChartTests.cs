@@ -76,14 +76,17 @@ namespace DradaRel.Tests
             MDData md;
             FormPatScoreCom form = OpenPatScoreCom(out md);
             DataGridView grid = (DataGridView)form.Controls.Find("ndgvData", true)[0];
-            // February's header cell (month m starts at column 2m-1).
-            grid.CurrentCell = grid[3, 0];
-            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(3, 0));
+            // February's header spans columns 3 and 4 (month m starts at column 2m-1); the
+            // selection stays on "구분", as on Mono, where CellClick comes before it moves.
+            foreach (int column in new[] { 3, 4 })
+            {
+                Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(column, 0));
 
-            DlgPatScoreComPie dlg = TestSam.Opened<DlgPatScoreComPie>();
-            Assert.Equal(md.GetPatScoreComPie("2024", "2"), Values(dlg.PieSrs));
-            Assert.Equal(ScoreManager.dicScore.Count, dlg.PieSrs.Values.Count);
-            dlg.Close();
+                DlgPatScoreComPie dlg = TestSam.Opened<DlgPatScoreComPie>();
+                Assert.Equal(md.GetPatScoreComPie("2024", "2"), Values(dlg.PieSrs));
+                Assert.Equal(ScoreManager.dicScore.Count, dlg.PieSrs.Values.Count);
+                dlg.Close();
+            }
             form.Close();
         }
     }

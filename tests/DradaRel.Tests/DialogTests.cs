@@ -44,6 +44,12 @@ namespace DradaRel.Tests
             DlgWhoIsClass dlg = Get<DlgWhoIsClass[,]>(form, "dlgWhoIsClass")[0, 0];
             Assert.True(dlg.Visible);
             Assert.Equal(new[] { "KIMA" }, Names(dlg.tb_Data, "환자명"));
+
+            // The total row (42) has no list of its own: its dialog opens with no patients.
+            Call(form, "ndgvData_CellMouseMove", grid, Mouse(2, 42));
+            Call(form, "ndgvData_CellClick", grid, new DataGridViewCellEventArgs(2, 42));
+            dlg = Get<DlgWhoIsClass[,]>(form, "dlgWhoIsClass")[0, 40];
+            Assert.Equal("2024년 1월 환자 리스트 (총0명)", Get<Label>(dlg, "lbTitle").Text);
             form.Close();
         }
 

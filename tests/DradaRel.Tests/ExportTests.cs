@@ -14,9 +14,9 @@ using static DradaRel.Tests.TestSam;
 namespace DradaRel.Tests
 {
     /// <summary>
-    /// The report buttons (DlgPrintReport, rows handed to the Report Viewer) and the Excel
-    /// buttons (the file written, then handed to Excel) of the views and dialogs, on uploaded
-    /// SAM files. FormAR's export is in ViewTests.
+    /// The report buttons (DlgPrintReport: the definition loaded, the rows handed to the Report
+    /// Viewer) and the Excel buttons (the file written, then handed to Excel) of the views and
+    /// dialogs, on uploaded SAM files. FormAR's export is in ViewTests.
     /// </summary>
     public class ExportTests
     {
@@ -40,17 +40,22 @@ namespace DradaRel.Tests
         }
 
         [Theory]
-        [InlineData("FormPatScore", "LEEB;;;;;선택입원군")]
-        [InlineData("FormPatClassDec", "PARKC;선택입원군;4(1,1,1,1)")]
-        [InlineData("FormPatScoreCom", "의료최고도;;1월;1;50")]
-        [InlineData("FormClassOfDetail", "의료최고도;혼수;1월;1;1")]
-        [InlineData("FormPatClassDecName", "KIMA (2024년 01월);의료최고도;16(4,4,4,4);혼수")]
-        [InlineData("FormProprietyEstimate", "유치도뇨관이 있는\r\n환자분율;2월;100%")]
-        [InlineData("DlgPatMonthScore", "환자등급결정항목;;;;;;;;;혼수")]
-        public void ReportButtonHandsTheRowsShownToTheViewer(string caller, string row)
+        [InlineData("FormPatScore", "RptPatScore", "LEEB;;;;;선택입원군")]
+        [InlineData("FormPatClassDec", "RptPatScoreDec", "PARKC;선택입원군;4(1,1,1,1)")]
+        [InlineData("FormPatScoreCom", "RptPatScoreCom", "의료최고도;;1월;1;50")]
+        [InlineData("FormClassOfDetail", "RptClassOfDetail", "의료최고도;혼수;1월;1;1")]
+        [InlineData("FormPatClassDecName", "RptPatClassDecName", "KIMA (2024년 01월);의료최고도;16(4,4,4,4);혼수")]
+        [InlineData("FormProprietyEstimate", "RptProprietyEstimate", "유치도뇨관이 있는\r\n환자분율;2월;100%")]
+        [InlineData("DlgPatMonthScore", "RptPatMonthScore", "환자등급결정항목;;;;;;;;;혼수")]
+        [InlineData("DlgPatMonthScore", "RptPatMonthScore2", "환자등급;;;;;;;;;;;선택입원군;선택입원군")]
+        public void ReportButtonHandsTheRowsShownToTheViewer(string caller, string definition, string row)
         {
             string button = "nbtOutputReport_Click";
-            Form view = Open(typeof(FormMain).Assembly.GetType("DradaRel." + (caller == "DlgPatMonthScore" ? "FormPatScore" : caller)), Data());
+            // RptPatMonthScore2: KIMA is assessed twice in January, the second time on readmission.
+            MDData md = definition != "RptPatMonthScore2" ? Data() : Uploaded(WriteFile("202401",
+                Record("KIMA", "4001011000001", "20231201", "2", "20240105"),
+                Record("KIMA", "4001011000001", "20240120", "1", "20240121")));
+            Form view = Open(typeof(FormMain).Assembly.GetType("DradaRel." + (caller == "DlgPatMonthScore" ? "FormPatScore" : caller)), md);
             if (caller == "FormPatClassDecName")
             {
                 Get<TextBox>(view, "tbName").Text = "KIM";
@@ -66,7 +71,10 @@ namespace DradaRel.Tests
             Call(view, button, view, EventArgs.Empty);
 
             DlgPrintReport dlg = Opened<DlgPrintReport>();
-            LocalReport report = Get<ReportViewer>(dlg, "mReportView").LocalReport;
+            ReportViewer viewer = Get<ReportViewer>(dlg, "mReportView");
+            LocalReport report = viewer.LocalReport;
+            Assert.EndsWith("\\ReportFiles\\" + definition + ".rdlc", report.ReportPath);
+            viewer.RefreshReport();   // throws if the definition lacks the file, a dataset or a parameter
             var rows = ((IEnumerable)report.DataSources.Single().Value).Cast<object>().Where(r => r != null)
                 .Select(r => string.Join(";", r.GetType().GetProperties().Select(p => p.GetValue(r))));
             Assert.Contains(row, rows.Select(r => r.Substring(0, Math.Min(r.Length, row.Length))));

@@ -42,7 +42,7 @@ namespace DradaRel
             this.nDataReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.nDataReport.BackgroundColor = System.Drawing.Color.White;
             this.nDataReport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.nDataReport.ColumnHeadersHeight = 36;
+            this.nDataReport.ColumnHeadersHeight = 24;
             this.nDataReport.Dock = System.Windows.Forms.DockStyle.Fill;
             this.nDataReport.Location = new System.Drawing.Point(0, 32);
             this.nDataReport.Name = "nDataReport";

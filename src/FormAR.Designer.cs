@@ -108,12 +108,12 @@ namespace DradaRel
             this.tbLayoutpn_Title.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 16.66667F));
             this.tbLayoutpn_Title.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 17.41742F));
             this.tbLayoutpn_Title.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 16.11612F));
-            this.tbLayoutpn_Title.Controls.Add(this.label1, 0, 0);
-            this.tbLayoutpn_Title.Controls.Add(this.label5, 0, 0);
-            this.tbLayoutpn_Title.Controls.Add(this.label3, 0, 0);
+            this.tbLayoutpn_Title.Controls.Add(this.label1, 3, 0);
+            this.tbLayoutpn_Title.Controls.Add(this.label5, 4, 0);
+            this.tbLayoutpn_Title.Controls.Add(this.label3, 2, 0);
             this.tbLayoutpn_Title.Controls.Add(this.lbNameTitle, 0, 0);
-            this.tbLayoutpn_Title.Controls.Add(this.lbPatScoreTitle, 0, 0);
-            this.tbLayoutpn_Title.Controls.Add(this.label4, 4, 0);
+            this.tbLayoutpn_Title.Controls.Add(this.lbPatScoreTitle, 1, 0);
+            this.tbLayoutpn_Title.Controls.Add(this.label4, 5, 0);
             this.tbLayoutpn_Title.Font = new System.Drawing.Font("맑은 고딕", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.tbLayoutpn_Title.Location = new System.Drawing.Point(7, 310);
             this.tbLayoutpn_Title.Margin = new System.Windows.Forms.Padding(0, 0, 0, 1);

@@ -203,6 +203,8 @@ namespace DradaRel
                     if (tb_Data.Rows[i].ItemArray[0] == null)
                         continue;
                     SetData(tb_Data.Rows[i], i);
+                    // Mono's auto size leaves the padding out of the row and clips its text.
+                    ndgvData.Rows[i].MinimumHeight = GridRowHeight.Of(ndgvData.Rows[i]);
                     tableHeight += ndgvData.Rows[i].Height;
                 }
 

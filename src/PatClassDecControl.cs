@@ -38,9 +38,10 @@ namespace DradaRel
             dgv_Item.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             dgv_Item.BackgroundColor = Color.White;
             dgv_Item.RowsDefaultCellStyle.BackColor = Color.White;
-            // Selection colors match the normal colors, so a selected row looks unselected.
+            // Selection colors match the normal colors (the fore color comes from DefaultCellStyle),
+            // so a selected row looks unselected.
             dgv_Item.RowsDefaultCellStyle.SelectionBackColor = dgv_Item.RowsDefaultCellStyle.BackColor;
-            dgv_Item.RowsDefaultCellStyle.SelectionForeColor = dgv_Item.RowsDefaultCellStyle.ForeColor;
+            dgv_Item.RowsDefaultCellStyle.SelectionForeColor = dgv_Item.DefaultCellStyle.ForeColor;
             dgv_Item.CellBorderStyle = DataGridViewCellBorderStyle.SingleHorizontal;
             dgv_Item.Margin = new Padding(0, 0, 0, 0);
             dgv_Item.DefaultCellStyle.WrapMode = DataGridViewTriState.True;

@@ -83,6 +83,23 @@ namespace DradaRel.Tests
             Assert.Equal(new[] { "KIMA (2024년 01월)", "KIMA (2024년 02월)" }, Search(view, "", "4001011000001"));
         }
 
+        /// <summary>KIMA's January note: the first row of its month's note grid, selected there,
+        /// is drawn in the rows' own fore colour, not the highlight's white on the white row.</summary>
+        [Fact]
+        public void PatientSearchDrawsTheSelectedFirstNoteLikeTheOthers()
+        {
+            string[] comaAndTracheostomy = { "pat_coma=1", "pat_eat=4", "pat_body_position=4", "pat_move_sit=4", "pat_use_toilet=4", "pat_tracheostomy=1" };
+            FormMain main = StartMain(md => Upload(md, TwoMonthFiles(comaAndTracheostomy)));
+            ClickMenu(main, "환자검색ToolStripMenuItem");
+            Form view = Get<Form>(main, "fmPatClassDecName");
+            Search(view, "KIM", "");
+
+            Control january = Get<TableLayoutPanel>(view, "tbLayoutpn_Controls").Controls[0];
+            DataGridViewCell note = Get<TableLayoutPanel>(january, "tbLayoutpn_Control").Controls.OfType<DataGridView>().Single()[0, 0];
+            Assert.Equal("기관절개", note.Value);
+            Assert.Equal(note.InheritedStyle.ForeColor, note.InheritedStyle.SelectionForeColor);
+        }
+
         [Fact]
         public void ClinicalPartShowsTheTenIndicatorsOfTheLatestYear()
         {

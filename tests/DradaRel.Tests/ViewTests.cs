@@ -21,7 +21,11 @@ namespace DradaRel.Tests
 
         static T Open<T>(MDData md) where T : Form, new()
         {
-            T view = new T();
+            return (T)Open(new T(), md);
+        }
+
+        static Form Open(Form view, MDData md)
+        {
             Form main = new Form();
             main.Show();
             Get<Control>(view, "pnClient").Parent = main;
@@ -169,6 +173,42 @@ namespace DradaRel.Tests
             Get<ComboBox>(view, "nComboBox1").SelectedItem = "202401";
             Assert.Equal(new object[] { "", "?", "?" }, new[] { grid[1, 8].Value, grid[2, 8].Value, grid[3, 8].Value });
             Assert.Equal(new object[] { "1 + ?", "1.4 + ?" }, new[] { grid[2, 12].Value, grid[3, 12].Value });
+        }
+
+        /// <summary>Each row is as tall as its cells' text plus their padding (Mono's auto size
+        /// leaves the padding out, and the text is then clipped to nothing); KIMA's notes in
+        /// February take three lines.</summary>
+        [Theory]
+        [InlineData(typeof(FormPatClassDec))]
+        [InlineData(typeof(FormAR))]
+        public void RowsAreTallEnoughForTheirPaddedText(Type form)
+        {
+            string[] notes = Coma.Concat(new[] { "pat_tracheostomy=1", "pat_hemiparalysis=1" }).ToArray();
+            DataGridView grid = Get<DataGridView>(Open((Form)Activator.CreateInstance(form), TwoMonths(null, notes)), "ndgvData");
+            foreach (DataGridViewRow row in grid.Rows)
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    DataGridViewCellStyle style = cell.InheritedStyle;
+                    int text = TextRenderer.MeasureText(Convert.ToString(cell.FormattedValue), style.Font).Height;
+                    Assert.True(row.Height >= text + style.Padding.Vertical, row.Height + " < " + text + " + " + style.Padding.Vertical);
+                }
+        }
+
+        /// <summary>Each title and legend label stands in the column of its designer Location, so
+        /// the titles stand over the data they name (name, grade, ADL, ... as SetData fills them).</summary>
+        [Theory]
+        [InlineData(typeof(FormPatClassDec), "tbLayoutpn_Title", "이  름|환자등급|ADL(세부점수)|환자등급결정항목|기타사항")]
+        [InlineData(typeof(FormAR), "tbLayoutpn_Title", "이  름|생년월일|요양개시일|당월 퇴원환자|요양기관재입원자|장기입원환자")]
+        [InlineData(typeof(FormPatClassDec), "tableLayoutPanel1", "최고도|고도|중도|경도|선택입원군")]
+        [InlineData(typeof(FormPatScore), "tableLayoutPanel1", "최고도|고도|중도|경도|선택입원군")]
+        public void TitlesAndLegendsStandInTheirColumns(Type form, string table, string texts)
+        {
+            TableLayoutPanel panel = Get<TableLayoutPanel>(Open((Form)Activator.CreateInstance(form), TwoMonths()), table);
+            Control[] labels = panel.Controls.Cast<Control>().OrderBy(c => panel.GetPositionFromControl(c).Column).ToArray();
+            Assert.Equal(texts.Split('|'), labels.Select(c => c.Text));
+            Assert.Equal(Enumerable.Range(0, labels.Length), labels.Select(c => panel.GetPositionFromControl(c).Column));
+            // None is stretched across the others' share.
+            Assert.True(labels.Max(c => c.Width) < 2 * labels.Min(c => c.Width), string.Join(", ", labels.Select(c => c.Width)));
         }
 
         [Fact]

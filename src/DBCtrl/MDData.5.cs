@@ -249,7 +249,6 @@ namespace DradaRel.DBCtrl {
             List<int> arr_HydrMngAll1_D_Old = new List<int>();
             List<int> arr_ADL6ScoreOption_Old = new List<int>();
             List<int> arr_MeasBPCD_Old = new List<int>();
-            List<int> arr_Insert5GradeEbl_Old = new List<int>();
             bool bFlag_가점Present = false;
             bool bFlag_가점Old = false;
 

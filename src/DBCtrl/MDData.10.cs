@@ -102,12 +102,12 @@ namespace DradaRel.DBCtrl
                                         break;
                                 }
 
-                                switch (Convert.ToInt32(arr[86]))
+                                switch (arr[86].ToString().Trim())
                                 {
-                                    case 0:
+                                    default:
                                         arrDiabetes.Add("아님");
                                         break;
-                                    case 1:
+                                    case "1":
                                         arrDiabetes.Add("당뇨");
                                         break;
                                 }
@@ -215,12 +215,12 @@ namespace DradaRel.DBCtrl
                                         break;
                                 }
 
-                                switch (Convert.ToInt32(arr[86]))
+                                switch (arr[86].ToString().Trim())
                                 {
-                                    case 0:
+                                    default:
                                         arrStarchMinusType.Add("아님");
                                         break;
-                                    case 1:
+                                    case "1":
                                         arrStarchMinusType.Add("당뇨");
                                         break;
                                 }

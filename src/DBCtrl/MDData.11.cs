@@ -432,9 +432,10 @@ namespace DradaRel.DBCtrl
                         _161.Add(Convert.ToInt32(_do[161].ToString()));
                         _162.Add(Convert.ToInt32(_do[162].ToString()));
                         i++;
-                        // The row takes the last entry of each list. That entry belongs to this
-                        // record only when every switch above added one entry for it. A switch
-                        // that adds nothing leaves that list one entry short.
+                        PadHighCareLists(i, _DivisionEstimate, _coma, _68, _69, _70, _71, _73, _74, _75, _76, _77, _78, _79, _81_81, _97, _96, _102);
+                        // The row takes the last entry of each list. A switch that adds nothing
+                        // for this record leaves its list short, and the call above fills it with
+                        // an empty label, so the last entry belongs to this record.
                         DataRow _DataR = _DT.NewRow();
                         _DataR["이름"] = _name[_name.Count - 1];
                         _DataR["생년"] = _age[_age.Count - 1];
@@ -771,6 +772,7 @@ namespace DradaRel.DBCtrl
                         _161.Add(Convert.ToInt32(_do[161].ToString()));
                         _162.Add(Convert.ToInt32(_do[162].ToString()));
                         i++;
+                        PadHighCareLists(i, _DivisionEstimate, _coma, _68, _69, _70, _71, _73, _74, _75, _76, _77, _78, _79, _81_81, _97, _96, _102);
                         // As in the first branch, the row reads the last entry of every list.
                         DataRow _DataR = _DT.NewRow();
                         _DataR["이름"] = _name[_name.Count - 1];
@@ -1103,6 +1105,7 @@ namespace DradaRel.DBCtrl
                         _161.Add(Convert.ToInt32(_do[161].ToString()));
                         _162.Add(Convert.ToInt32(_do[162].ToString()));
                         i++;
+                        PadHighCareLists(i, _DivisionEstimate, _coma, _68, _69, _70, _71, _73, _74, _75, _76, _77, _78, _79, _81_81, _97, _96, _102);
                         // This row build is the same as in the other branches.
                         DataRow _DataR = _DT.NewRow();
                         _DataR["이름"] = _name[_name.Count - 1];
@@ -1433,6 +1436,7 @@ namespace DradaRel.DBCtrl
                         _161.Add(Convert.ToInt32(_do[161].ToString()));
                         _162.Add(Convert.ToInt32(_do[162].ToString()));
                         i++;
+                        PadHighCareLists(i, _DivisionEstimate, _coma, _68, _69, _70, _71, _73, _74, _75, _76, _77, _78, _79, _81_81, _97, _96, _102);
                         // The row reads the last list entries, as in the other branches.
                         DataRow _DataR = _DT.NewRow();
                         _DataR["이름"] = _name[_name.Count - 1];
@@ -1463,6 +1467,12 @@ namespace DradaRel.DBCtrl
             // Returns the new table. The filter and sort set on tb_SAMData.DefaultView are not
             // reset.
             return _DT;
+        }
+
+        private static void PadHighCareLists(int n, params List<string>[] lists)
+        {
+            foreach (List<string> l in lists)
+                while (l.Count < n) l.Add("");
         }
     }
 }

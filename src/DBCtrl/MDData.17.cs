@@ -133,6 +133,7 @@ namespace DradaRel.DBCtrl
                                 // joined by " / ". It shows "X" when 178 is not "1".
                                 if (tb_SAMData.DefaultView[i][178].ToString() == "1")
                                 {
+                                    add = string.Empty;
                                     if (tb_SAMData.DefaultView[i][179].ToString() == "1") add = "발";
                                     if (tb_SAMData.DefaultView[i][180].ToString() == "1")
                                     {

@@ -134,7 +134,7 @@ namespace DradaRel.DBCtrl
                                             else
                                                 nrow["발열에따른검사와처치"] = "X";
 
-                                            nrow["발열일수"] = tmp_compMonth.Rows[k][131].ToString();
+                                            nrow["발열일수"] = tmp_thisMonth.Rows[j][131].ToString();
 
                                             returnValue.Rows.Add(nrow);
 

@@ -33,9 +33,9 @@ namespace DradaRel.DBCtrl
             OleDbCommandBuilder cmdMD = new OleDbCommandBuilder(daMD);
             daMD.AcceptChangesDuringFill = true;
             daMD.Fill(ds);
-            // A score-card table with fewer than 212 columns is treated as the old layout. A table
-            // with 212 or more is left alone.
-            if (ds.Columns.Count < 212)
+            // A score-card table without the pat_real_diabetes column is treated as the old layout.
+            // A table that has it is left alone.
+            if (!ds.Columns.Contains("pat_real_diabetes"))
             {
                 // The backup folder sits under the startup path, which is the same root that
                 // DBFileName is copied from below.
@@ -238,7 +238,7 @@ st_pharmacist_workday char(6),  st_rt_workday char(6),  st_mt_workday char(6),  
                 BackUpCmd1 = "INSERT INTO " +
    "[pat_score_cal_tmp] "
       + "(  pat_md_institution,  pat_patient_name,  pat_patient_resident,  "
-      + "pat_real_diabetes,  pat_real_dem,  pat_real_insert,  pat_file_name,  pat_first_date,  "
+      + "pat_real_diabetes,  pat_real_dem,  pat_real_insert,  pat_file_name,  pat_first_date,  pat_score_div,  "
       + "pat_eat,  pat_body_position,  pat_move_sit,  pat_use_toilet,  pat_adl,  "
       + "pat_coma,  pat_internal_hemorrhage,  pat_cvn,  pat_cpr,  pat_cerebralpalsy,  pat_spine_damaged,  "
       + "pat_hemiparalysis,  pat_parkinson,  pat_myasthenia,  pat_aids,  pat_disseminated,  "
@@ -250,7 +250,7 @@ st_pharmacist_workday char(6),  st_rt_workday char(6),  st_mt_workday char(6),  
       + "pat_ru_manage,  pat_excertion,  pat_problem_behavior,  pat_implement,  pat_md_silgh,  "
       + "pat_md_score "
     + ") SELECT pat_md_institution,  pat_patient_name,  pat_patient_resident,  pat_real_diabetes,  "
-      + "pat_real_dem,  pat_real_insert,  pat_file_name,  pat_first_date,  "
+      + "pat_real_dem,  pat_real_insert,  pat_file_name,  pat_first_date,  pat_score_div,  "
       + "pat_eat,  pat_body_position,  pat_move_sit,  pat_use_toilet,  pat_adl,  pat_coma,  pat_internal_hemorrhage,  "
       + "pat_cvn,  pat_cpr,  pat_cerebralpalsy,  pat_spine_damaged,  pat_hemiparalysis,  pat_parkinson,  pat_myasthenia,  pat_aids,  "
       + "pat_disseminated,  pat_diplegia,  pat_second_skin,  pat_third_skin,  pat_heat,  pat_2degree_burn,  pat_serious_ache,  "

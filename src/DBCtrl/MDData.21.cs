@@ -572,7 +572,7 @@ namespace DradaRel.DBCtrl
                             break;
                         case "정맥영양": dr[strUseItems[8][8]] = Ox(tb_SAMData.DefaultView[i][154].ToString()); break;
                         case "경관영양": dr[strUseItems[8][9]] = Ox(tb_SAMData.DefaultView[i][155].ToString()); break;
-                        case "경관영양일수": dr[strUseItems[8][10]] = Ox(tb_SAMData.DefaultView[i][156].ToString()); break;
+                        case "경관영양일수": dr[strUseItems[8][10]] = tb_SAMData.DefaultView[i][156].ToString(); break;
                         // Calorie and fluid amounts each go through their own helper, Calory and
                         // Fluid, not plain text copying.
                         case "칼로리": dr[strUseItems[8][11]] = Calory(tb_SAMData.DefaultView[i][157].ToString()); break;

@@ -82,7 +82,8 @@ namespace DradaRel.DBCtrl
                         for (int i = 0; i < _samList.Count; i++)
                         {
                             _patNum = string.Empty;
-                            if (_samList[i].Substring(0, 3).Equals("091"))
+                            if (_samList[i] == "") { break; }
+                            if (_samList[i].StartsWith("091") && _samList[i].Length >= 11)
                             {
                                 _patNum = _samList[i].Substring(3, 8);
                                 _samList[i] = _samList[i].Substring(3, _samList[i].Length - 3);
@@ -99,6 +100,7 @@ namespace DradaRel.DBCtrl
                         object[] samData = new object[fieldDB.listInfoField_SAM.Count];
                         for (int i = 0; i < _samList.Count; i++)
                         {
+                            if (_samList[i] == "") { break; }
                             string _insertQuery_SAMData = GetEachInsertStr_SAMRecord(YearMonth, _samList[i].ToString(), ref samData);
                             _insertQuery_SAMData += ", '" + _StCode + "'";
                             myConnCmd.CommandText = "INSERT INTO " + _strTableNameSAM + " VALUES (" + _insertQuery_SAMData + ")";
@@ -124,7 +126,7 @@ namespace DradaRel.DBCtrl
                         {
                             _patNum = string.Empty;
                             if (_samList[i] == "") { break; }
-                            if (_samList[i].Substring(0, 3).Equals("091"))
+                            if (_samList[i].StartsWith("091") && _samList[i].Length >= 11)
                             {
                                 _patNum = _samList[i].Substring(3, 8);
                                 _samList[i] = _samList[i].Substring(3, _samList[i].Length - 3);

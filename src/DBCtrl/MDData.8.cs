@@ -699,10 +699,9 @@ namespace DradaRel.DBCtrl
                             DateTime dNowDate = System.Convert.ToDateTime(sNowDate[0] + "-" + sNowDate[1] + "-" + sNowDate[2]);
                             DateTime dPreDate = System.Convert.ToDateTime(sPreDate[0] + "-" + sPreDate[1] + "-" + sPreDate[2]);
                             TimeSpan span = dNowDate - dPreDate;
-                            // Past the MMSE check, CDR is tried first and GDS only in the else
-                            // branch. GDS counts only when the CDR score or date fails its range,
-                            // length or order test. A CDR that passes those tests but is more than
-                            // 365 days old leaves bomb false, and GDS is not looked at.
+                            // Past the MMSE check, CDR is tried first. GDS is tried when CDR has
+                            // not set bomb: its score or date fails its range, length or order
+                            // test, or it is more than 365 days old.
                             if (span.Days <= 365)
                             {
                                 // CDR-MD
@@ -721,7 +720,7 @@ namespace DradaRel.DBCtrl
                                     }
                                 }
                                 // GDS-MD
-                                else if (System.Convert.ToInt32(tempObjArray[60]) <= 7 && System.Convert.ToInt32(tempObjArray[60]) >= 1
+                                if (!bomb && System.Convert.ToInt32(tempObjArray[60]) <= 7 && System.Convert.ToInt32(tempObjArray[60]) >= 1
                                     && tempObjArray[61].ToString().Length == 8 && System.Convert.ToInt32(tempObjArray[61]) < System.Convert.ToInt32(tempObjArray[6]))
                                 {
                                     sNowDate = GetCheckDate(tempObjArray[6].ToString());
@@ -858,7 +857,7 @@ namespace DradaRel.DBCtrl
                                         }
                                     }
                                     // GDS-MD
-                                    else if (System.Convert.ToInt32(o[60]) <= 7 && System.Convert.ToInt32(o[60]) >= 1
+                                    if (!bomb && System.Convert.ToInt32(o[60]) <= 7 && System.Convert.ToInt32(o[60]) >= 1
                                         && o[61].ToString().Length == 8 && System.Convert.ToInt32(o[61]) < System.Convert.ToInt32(o[6]))
                                     {
                                         sNowDate = GetCheckDate(o[6].ToString());

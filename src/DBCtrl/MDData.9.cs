@@ -137,7 +137,7 @@ namespace DradaRel.DBCtrl
                                         #endregion
                                             isCheck = true;
                                     }
-                                    else if (Convert.ToInt32(rowData[60]) <= 7 && Convert.ToInt32(rowData[60]) >= 1 && rowData[61].ToString().Length == 8 && Convert.ToInt32(rowData[61]) < Convert.ToInt32(rowData[6]))  // GDS도구 조사결과 = 1 - 7  AND  GDS 도구 실시일자 는 (날짜형식에 맞게) 입력되어야 하며, 평가표작성일보다 이전이어야 함.
+                                    if (!isCheck && Convert.ToInt32(rowData[60]) <= 7 && Convert.ToInt32(rowData[60]) >= 1 && rowData[61].ToString().Length == 8 && Convert.ToInt32(rowData[61]) < Convert.ToInt32(rowData[6]))  // GDS도구 조사결과 = 1 - 7  AND  GDS 도구 실시일자 는 (날짜형식에 맞게) 입력되어야 하며, 평가표작성일보다 이전이어야 함.
                                     {
                                         #region //
                                         asPatientEvalDate = GetCheckDate(rowData[6].ToString());

@@ -60,17 +60,32 @@ namespace DradaRel.DBCtrl
         {
             OleDbConnection OleDbConnection1 = new OleDbConnection(strMDBConnection);
             OleDbConnection1.Open();
-            OleDbCommand cm = OleDbConnection1.CreateCommand();
-            string strSql = "DELETE FROM [st_" + _hospitalCode + "] WHERE MID(st_year_month, 1, 4) = ?";// Access의 경우
-            cm.CommandText = strSql;
-            cm.Parameters.AddWithValue("@year", curYear ?? "");
-            cm.ExecuteNonQuery();
-            cm.Parameters.Clear();
-            for (int i = 0; i < InsertValue.Length; i++)
+            OleDbTransaction tr = OleDbConnection1.BeginTransaction();
+            try
             {
-                string strSql2 = "INSERT INTO [st_" + _hospitalCode + "] VALUES (" + InsertValue[i] + ")";
-                cm.CommandText = strSql2;
+                OleDbCommand cm = OleDbConnection1.CreateCommand();
+                cm.Transaction = tr;
+                string strSql = "DELETE FROM [st_" + _hospitalCode + "] WHERE MID(st_year_month, 1, 4) = ?";// Access의 경우
+                cm.CommandText = strSql;
+                cm.Parameters.AddWithValue("@year", curYear ?? "");
                 cm.ExecuteNonQuery();
+                cm.Parameters.Clear();
+                for (int i = 0; i < InsertValue.Length; i++)
+                {
+                    string strSql2 = "INSERT INTO [st_" + _hospitalCode + "] VALUES (" + InsertValue[i] + ")";
+                    cm.CommandText = strSql2;
+                    cm.ExecuteNonQuery();
+                }
+                tr.Commit();
+            }
+            catch
+            {
+                tr.Rollback();
+                throw;
+            }
+            finally
+            {
+                OleDbConnection1.Close();
             }
 
             string strSql3 = "SELECT * FROM [st_" + _hospitalCode + "]";
@@ -409,6 +424,8 @@ namespace DradaRel.DBCtrl
                 }
                 else if (strCheckType.ToUpper() == "DOUBLE")
                 {
+                    if (str == "")
+                        str = "0";
                     strData = (System.Convert.ToDouble(str) / 10).ToString();
                     objOneLineSAMData[i] = strData;
                 }

@@ -111,6 +111,11 @@ namespace System.Data.OleDb
             return new OleDbCommand(null, this);
         }
 
+        public OleDbTransaction BeginTransaction()
+        {
+            return new OleDbTransaction(Inner.BeginTransaction());
+        }
+
         /// <summary>
         /// Only the table list (OleDbSchemaGuid.Tables with the type restriction "TABLE"): one
         /// row per user table, TABLE_NAME in column 2 as in Jet's schema rowset.
@@ -138,6 +143,26 @@ namespace System.Data.OleDb
                 throw Jet.Error(ex);
             }
             return dt;
+        }
+    }
+
+    public sealed class OleDbTransaction
+    {
+        internal readonly SqliteTransaction Inner;
+
+        internal OleDbTransaction(SqliteTransaction inner)
+        {
+            Inner = inner;
+        }
+
+        public void Commit()
+        {
+            Inner.Commit();
+        }
+
+        public void Rollback()
+        {
+            Inner.Rollback();
         }
     }
 
@@ -189,6 +214,11 @@ namespace System.Data.OleDb
         }
 
         public OleDbParameterCollection Parameters { get; private set; }
+
+        public OleDbTransaction Transaction
+        {
+            set { Inner.Transaction = value.Inner; }
+        }
 
         public int ExecuteNonQuery()
         {

@@ -24,6 +24,7 @@ namespace DradaRel.DBCtrl
         public void LoadFromCSVFile(string fileName)
         {
             // 파일을 읽어들여서 strLines 리스트에 추가함 
+            strLines.Clear();
             strLines.AddRange(System.IO.File.ReadAllLines(fileName));
 
             // strLines 리스트에 읽어들인 CSV파일을 ','문자로 구분해서 새로운 strSub 리스트에 추가함 

@@ -129,9 +129,8 @@ namespace DradaRel
         {
             if (SaveFilePath == null) return;
 
-            // The HTML is written to a .txt file beside the target and then moved, so "a.xls" is
-            // first written as "a.txt". The path must contain a period.
-            string HtmlFilePath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The HTML is written to a new temporary file and then moved onto the target.
+            string HtmlFilePath = Path.GetTempFileName();
             FileStream fs = new FileStream(HtmlFilePath, FileMode.Create);
             StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default);
 

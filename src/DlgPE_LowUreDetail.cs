@@ -131,10 +131,9 @@ namespace DradaRel
             {
                 return;
             }
-            // The path must contain a '.', since the extension is cut at the last one:
-            // "C:\out\a.xls" becomes "C:\out\a.txt".
-            string tmpFilepath = SaveFilePath.Remove(SaveFilePath.LastIndexOf("."));
-            tmpFilepath = tmpFilepath + ".txt";
+            // The table is written to a new, empty temporary file first and then moved to the
+            // chosen path.
+            string tmpFilepath = Path.GetTempFileName();
             
             FileStream fs = new FileStream(tmpFilepath, FileMode.Create);
             // Encoding.Default is the system ANSI code page, so the Korean text is written in the

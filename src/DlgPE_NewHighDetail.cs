@@ -147,10 +147,8 @@ namespace DradaRel
             if (SaveFilePath == null)
                 return;
 
-            // Writes to a .txt file beside the target first, so "C:\out\a.xls" is written as
-            // "C:\out\a.txt". An existing a.txt there is overwritten. The path must contain a dot,
-            // or Remove gets -1 and throws.
-            string sFileName = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // Writes to a new temporary file first and moves it onto the target at the end.
+            string sFileName = Path.GetTempFileName();
             FileStream kFile;
             StreamWriter kStream;
 

@@ -272,9 +272,8 @@ namespace DradaRel
         {
             if (SaveFilePath == null) return;
 
-            // The path must contain a '.', or LastIndexOf gives -1 and Remove throws. The file is
-            // written under a .txt name and then moved over the chosen path.
-            string TempPath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The file is written to a new temporary file and then moved over the chosen path.
+            string TempPath = Path.GetTempFileName();
 
             FileStream fileStream2 = new FileStream(TempPath, FileMode.Create);      // 쓴 것을 파일로 내보냄
             // Encoding.Default is the system ANSI code page, so the Korean text is saved in that

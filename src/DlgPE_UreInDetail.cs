@@ -96,9 +96,9 @@ namespace DradaRel
             // Stays null until the user confirms the save dialog.
             if (SaveFilePath == null) return;
 
-            // Replaces everything after the last dot with .txt, so C:\out\list.xls is written
-            // first as C:\out\list.txt. The path needs a dot in it.
-            string tempSaveFilePath     = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The content is written first to a new, uniquely named temp file, and then moved to
+            // the chosen path.
+            string tempSaveFilePath     = Path.GetTempFileName();
             FileStream f                = new FileStream(tempSaveFilePath, FileMode.Create);
             // Encoding.Default is the system ANSI code page, so the Korean text is stored in that
             // code page rather than UTF-8.

@@ -803,7 +803,7 @@ namespace DradaRel
             // Prepare report parameters
             ReportParameter[] rpstr = new ReportParameter[1];
 
-            rpstr[0] = new ReportParameter("RptProprietyEstimate_Title", "i");
+            rpstr[0] = new ReportParameter("RptProprietyEstimate_Title", "수가산정추정치 - " + PatManager.HospitalName + " " + _curYear + "년");
 
             this.mReportView.LocalReport.SetParameters(rpstr[0]);
 

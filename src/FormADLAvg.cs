@@ -209,7 +209,8 @@ namespace DradaRel
         private void nChart_MouseMove(object sender, MouseEventArgs e)
         {
             NChart chart = nChart.Charts[0];
-            // Assumes SetDisplayADL has already added the line series.
+            // Nothing to do until SetDisplayADL has added the line series.
+            if (chart.Series.Count == 0) return;
             NLineSeries ADLSeries = (NLineSeries)chart.Series[0];
             NHitTestResult HitResult = nChart.HitTest(e.X, e.Y);
             NDataLabelStyle labelStyle = new NDataLabelStyle();

@@ -94,7 +94,7 @@ namespace DradaRel
 
                 tbLayoutpn_Controls.Visible = false;
                 // Label format is "<year> 년 <month> 월(<row count>명)".
-                lbPeriod.Text = InitialYear + " 년 " + InitialMonth + " 월" + "(" + tb_Data.Rows.Count + "명)";
+                lbPeriod.Text = InitialYear + " 년 " + InitialMonth + " 월" + "(" + (tb_Data == null ? 0 : tb_Data.Rows.Count) + "명)";
                 SetControl();
                 SetMidCenterPanel();
                 SetInformation();
@@ -390,15 +390,16 @@ namespace DradaRel
                 // from the database and would drop ticks that have not been saved.
                 if (InitialYear == yr && InitialMonth == mon)
                     return;
-                InitialYear = yr;
-                InitialMonth = mon;
-                tb_Data = myMDData.GetAR(InitialYear, InitialMonth);
-                if (tb_Data.Rows.Count == 0)
+                DataTable tbNew = myMDData.GetAR(yr, mon);
+                if (tbNew.Rows.Count == 0)
                 {
                     MessageBox.Show("데이터가 없습니다.", "DradaRel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
+                    InitialYear = yr;
+                    InitialMonth = mon;
+                    tb_Data = tbNew;
                     lbPeriod.Text = InitialYear + " 년 " + InitialMonth + " 월" + "(" + tb_Data.Rows.Count + "명)";
                     ndgvData.Visible = false;
                     SetControl();
@@ -471,7 +472,7 @@ namespace DradaRel
         {
             // Only the three flag columns toggle. Name, birth date and care start date never
             // change here. The grid is ReadOnly, so the value is set in code.
-            if (e.ColumnIndex > 2)
+            if (e.ColumnIndex > 2 && e.RowIndex >= 0)
             {
                 if ((String)ndgvData[e.ColumnIndex, e.RowIndex].Value == "√")
                 {

@@ -129,6 +129,7 @@ namespace DradaRel
                     this.curYear = this.InitialYear;
 
                     this.tb_Data = this.myMDData.GetMonthClassOfDet(this.curYear);
+                    this.lbPeriod.Text = curYear + " 년";
 
                     this.ndgvData.Visible = false;
                     // Only values are rewritten; the spans, colours and labels from the first

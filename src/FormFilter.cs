@@ -346,7 +346,7 @@ new String[]{"압박성 궤양 1단계", "압박성 궤양 2단계", "압박성 
 
         private void nbtChangeExcel_Click(object sender, EventArgs e)
         {
-            ExcelFileName = PatManager.HospitalName + "- 필터검색뷰어(" + InitialYear.ToString() + "년" + InitialMonth + "월).xls";
+            ExcelFileName = PatManager.HospitalName + "- 필터검색뷰어(" + InitialYear + "년" + InitialMonth + "월).xls";
             saveFileDlg.Filter = "Excel files (*.xls)|*.xls|All files (*.*)|*.*";
             saveFileDlg.FileName = ExcelFileName;
             DialogResult result = saveFileDlg.ShowDialog();
@@ -370,7 +370,7 @@ new String[]{"압박성 궤양 1단계", "압박성 궤양 2단계", "압박성 
             StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
 
             // The file is an HTML table under an .xls name, and Excel opens it as a sheet.
-            string strWriter0 = "<br><p><center><font color='#6583c9'><h2><b>" + PatManager.HospitalName + "(" + InitialYear.ToString() + "년" + InitialMonth + "월)" + "필터검색뷰어</b></h2></font></center></br>";
+            string strWriter0 = "<br><p><center><font color='#6583c9'><h2><b>" + PatManager.HospitalName + "(" + InitialYear + "년" + InitialMonth + "월)" + "필터검색뷰어</b></h2></font></center></br>";
             string strWriter1 = "<table border=1 width=100% cellpadding=0 cellspacing=0>";
             sw.Write(strWriter0 + strWriter1);
 
@@ -404,7 +404,16 @@ new String[]{"압박성 궤양 1단계", "압박성 궤양 2단계", "압박성 
             // File.Move throws if the destination exists, so an older file is deleted first.
             if (System.IO.File.Exists(SaveFilePath))
             {
-                System.IO.File.Delete(SaveFilePath);
+                try
+                {
+                    System.IO.File.Delete(SaveFilePath);
+                }
+                catch (IOException)
+                {
+                    System.IO.File.Delete(tempfilepath);
+                    MessageBox.Show("파일이 다른 프로그램에서 사용 중입니다.\r\n파일을 닫은 후 다시 저장하십시오.", "DradaRel", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
             }
 
             System.IO.File.Move(tempfilepath, SaveFilePath);

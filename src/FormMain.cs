@@ -677,11 +677,13 @@ namespace DradaRel
 
         /// <summary>
         /// Every loading menu item follows the same order: show the picture, pick the view in TKOF,
-        /// then start bwWait. A BackgroundWorker throws InvalidOperationException if RunWorkerAsync
-        /// is called while it is still busy.
+        /// then start bwWait. A click while bwWait is still busy is ignored, since RunWorkerAsync
+        /// would throw InvalidOperationException.
         /// </summary>
         private void 환자분류군ADLToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_PatScore;
             bwWait.RunWorkerAsync();
@@ -689,6 +691,8 @@ namespace DradaRel
 
         private void 환자분류군결정항목ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_PatClassDec;
             bwWait.RunWorkerAsync();
@@ -696,6 +700,8 @@ namespace DradaRel
 
         private void 환자분류군구성ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_PatScoreCom;
             bwWait.RunWorkerAsync();
@@ -703,6 +709,8 @@ namespace DradaRel
 
         private void 환자검색ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             this.TKOF = TKindOfForm.kindOfForm_PatClassDecName;
             bwWait.RunWorkerAsync();
@@ -710,6 +718,8 @@ namespace DradaRel
 
         private void 적정성평가ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             this.TKOF = TKindOfForm.kindOfForm_ProprietyEstimate;
             bwWait.RunWorkerAsync();
@@ -717,6 +727,8 @@ namespace DradaRel
 
         private void 주부분류ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             this.TKOF = TKindOfForm.kindOfForm_ClassOfDetail;
             bwWait.RunWorkerAsync();
@@ -728,12 +740,16 @@ namespace DradaRel
 
         private void 월별리포트RToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             this.TKOF = TKindOfForm.kindOfForm_Report;
             bwWait.RunWorkerAsync();
         }
         private void 필터뷰어VToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             this.TKOF = TKindOfForm.kindOfForm_Filter;
             bwWait.RunWorkerAsync();
@@ -741,6 +757,8 @@ namespace DradaRel
 
         private void aDL평균GToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             this.TKOF = TKindOfForm.kindOfForm_ADLAvg;
             bwWait.RunWorkerAsync();
@@ -1014,6 +1032,8 @@ namespace DradaRel
 #endregion
         private void 구조부분적정성ToolStripMenuItem_Click(object sender, EventArgs e)
         {            
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_ProprietyEstimate2;
             bwWait.RunWorkerAsync();            
@@ -1021,6 +1041,8 @@ namespace DradaRel
 
         private void 환자평가표REPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {   
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_Report;
             bwWait.RunWorkerAsync(); 
@@ -1028,6 +1050,8 @@ namespace DradaRel
 
         private void 환자평가표SORTINGSToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_Filter;
             bwWait.RunWorkerAsync(); 
@@ -1035,6 +1059,8 @@ namespace DradaRel
 
         private void aDL현황ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_ADLAvg;
             bwWait.RunWorkerAsync(); 
@@ -1042,6 +1068,8 @@ namespace DradaRel
 
         private void 예상점수보기CToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_ProprietyEstimate3;
             bwWait.RunWorkerAsync(); 
@@ -1049,6 +1077,8 @@ namespace DradaRel
 
         private void advancedResultRToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             ShowLoading();
             TKOF = TKindOfForm.kindOfForm_AR;
             bwWait.RunWorkerAsync(); 

@@ -465,9 +465,9 @@ namespace DradaRel
             if (SaveFilePath == null)
                 return;
 
-            // The table is written under a .txt name first and moved onto the chosen path at the
-            // end. For example, "a.xls" becomes "a.txt".
-            string tempSaveFile = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The table is written to a new temporary file first and moved onto the chosen path
+            // at the end.
+            string tempSaveFile = Path.GetTempFileName();
 
             // The grid body is written as HTML markup, even though the file is later named .xls;
             // Excel opens it as a table. Encoding.Default is the system ANSI code page, so the

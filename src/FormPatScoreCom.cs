@@ -137,6 +137,7 @@ namespace DradaRel
                     
                     ndgvData.Visible = false;                    
                     SetData();
+                    SetInformation();
                     cmbYear.SelectedIndex = -1;                    
                     ndgvData.Visible = true;
                     panel2.Focus();
@@ -268,9 +269,10 @@ namespace DradaRel
                     for (int j = 0; j < tb_Data.Columns.Count; j++)
                     {
                         int rj = j + 1;
-                        // DBNull cells are skipped, so they keep whatever the grid showed before.
+                        // DBNull cells are shown as blank.
                         if (tb_Data.Rows[i][j] is DBNull)
                         {
+                            ndgvData[rj, ri].Value = "";
                         }
                         else
                         {
@@ -351,7 +353,7 @@ namespace DradaRel
         private void ndgvData_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only the month header row opens a monthly pie chart.
-            if (e.RowIndex == 0 && e.ColumnIndex >= 2)
+            if (e.RowIndex == 0 && e.ColumnIndex >= 1)
             {
                 if (tb_Data == null || tb_Data.Rows.Count == 0)
                 {
@@ -525,7 +527,7 @@ namespace DradaRel
             if (SaveFilePath == null) return;
 
             //Excel파일 생성 -> 다시 생성하는 이유는 각 Column의 Merge를 가로로 여러칸 합치는 경우에 문제가 발생하기 때문에 Text로 임시저장후 Excel로 변환함.            
-            string tempPath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            string tempPath = Path.GetTempFileName();
             FileStream fs = new FileStream(tempPath, FileMode.Create);
             StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
 

@@ -158,7 +158,8 @@ namespace DradaRel
                 if (tb_Data != null)
                 {
                     tb_Data = null;
-                    InitialYear = "";
+                    InitialYear = null;
+                    InitialMonth = null;
                     nComboBox1.Items.Clear();
                     ndgvData.Visible = true;
                 }

@@ -54,6 +54,8 @@ namespace DradaRel
         }
         private void nbtConvert_Click(object sender, EventArgs e)
         {
+            if (bwWait.IsBusy)
+                return;
             dlg = new OpenFileDialog();
             dlg.Filter = "SAM Files (*.L*)|*.L*" + "|" + "All Files (*.*)|*.*";
             dlg.Multiselect = true;
@@ -152,6 +154,9 @@ namespace DradaRel
             {
                 picLoading.Visible = false;
             }));
+
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "DradaRel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 
             SetSAMFileList(curPage);

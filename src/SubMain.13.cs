@@ -457,9 +457,9 @@ namespace DradaRel
                     row["환자명"] = e.pat_patient_name;
                     row["수술3개월이내루관리"] = CheckOX(e.pat_internal_operation_ru);
                     row["출혈.감염등의문제로인한루관리"] = CheckOX(e.pat_bleeding_operation_ru);
-                    row["영양관련루관리"] = CheckOX(e.pat_unrination);
-                    row["배뇨관련루관리"] = CheckOX(e.pat_defecation);
-                    row["배변관련루관리"] = CheckOX(e.pat_nutrition);
+                    row["영양관련루관리"] = CheckOX(e.pat_nutrition);
+                    row["배뇨관련루관리"] = CheckOX(e.pat_unrination);
+                    row["배변관련루관리"] = CheckOX(e.pat_defecation);
                     dataTable.Rows.Add(row);
                 }
             }
@@ -499,9 +499,9 @@ namespace DradaRel
                     row["환자명"] = e.pat_patient_name;
                     row["수술3개월이내루관리"] = CheckOX(e.pat_internal_operation_ru);
                     row["출혈.감염등의문제로인한루관리"] = CheckOX(e.pat_bleeding_operation_ru);
-                    row["영양관련루관리"] = CheckOX(e.pat_unrination);
-                    row["배뇨관련루관리"] = CheckOX(e.pat_defecation);
-                    row["배변관련루관리"] = CheckOX(e.pat_nutrition);
+                    row["영양관련루관리"] = CheckOX(e.pat_nutrition);
+                    row["배뇨관련루관리"] = CheckOX(e.pat_unrination);
+                    row["배변관련루관리"] = CheckOX(e.pat_defecation);
                     dataTable.Rows.Add(row);
                 }
             }

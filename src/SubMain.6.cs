@@ -127,10 +127,11 @@ namespace DradaRel
                     DataRow row = newTable.NewRow();
                     row["환자명"] = value.pat_patient_name;
                     // pat_ache_frequency is an int code turned into text by CheckEveryAche, while
-                    // the VAS and NRS grades are stored as they come from the card.
+                    // the VAS, NRS and FPS grades are stored as they come from the card.
                     row["통증발생빈도"] = CheckEveryAche(value.pat_ache_frequency);
                     row["시각통증등급"] = value.pat_VAS_grade;
                     row["숫자통증등급"] = value.pat_NRS_grade;
+                    row["얼굴통증등급"] = value.pat_FPS_grade;
                     row["통증관련치료"] = CheckOX(value.pat_ache_cure);
                     newTable.Rows.Add(row);
                 }

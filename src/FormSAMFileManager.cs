@@ -118,8 +118,10 @@ namespace DradaRel
 
                 }
                 // Reload and go back to page 1 so the completed handler redraws the list from its
-                // start.
-                listSAMFile = myMDData.GetSAMFileList(PatManager.HospitalCode);
+                // start. As in SetSAMFileList, the list is read only once data is stored: before
+                // the first upload the tables do not exist.
+                if (myMDData.tb_SAMData.Rows.Count != 0)
+                    listSAMFile = myMDData.GetSAMFileList(PatManager.HospitalCode);
                 curPage = 1;
                 curPageRow = 1;
             }

@@ -163,7 +163,7 @@ namespace DradaRel
             if (SaveFilePath == null)
                 return;
             //임시 파일 생성 후 값 넣고 이름 바꾸기
-            string FilePath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            string FilePath = Path.GetTempFileName();
             FileStream fs = new FileStream(FilePath, FileMode.Create); // 이렇게 해주면 폴더가 없을때에도 생성하며, 같은 이름으로 파일이 있으면 덮어쓰기 해줌
             StreamWriter sw = new StreamWriter(fs, Encoding.Default);
 
@@ -232,7 +232,7 @@ namespace DradaRel
                 File.Delete(SaveFilePath);
             }
 
-            // The report is written under a .txt name first and moved into place only once
+            // The report is written to a temporary file first and moved into place only once
             // complete; File.Move throws if the target exists, hence the delete above.
             File.Move(FilePath, SaveFilePath);
 

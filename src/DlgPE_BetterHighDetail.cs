@@ -140,8 +140,9 @@ namespace DradaRel
             if (SaveFilePath == null) return;
 
             //메모장 파일 저장    
-            string sPath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
-            // The HTML goes into a .txt file first and is then renamed to the chosen .xls name.
+            string sPath = Path.GetTempFileName();
+            // The HTML goes into a new temporary file first and is then moved onto the chosen .xls
+            // name.
             // Excel reads the content as an HTML table.
             FileStream fs = new FileStream(sPath, FileMode.Create);
             // Encoding.Default is the system ANSI code page, which the Korean text is written in.

@@ -60,7 +60,7 @@ namespace DradaRel
         {
             if (SaveFilePath == null) return;
 
-            string TempFilePath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            string TempFilePath = Path.GetTempFileName();
             StreamWriter FileWriter = new StreamWriter(new FileStream(TempFilePath, FileMode.Create), System.Text.Encoding.Default);
             FileWriter.Write("<title>GalneTra - " + PatManager.HospitalName + " " + lbTitle.Text + "</title>");
             FileWriter.Write("<body class='background_sub'><br><p><br><p><strong>" + lbTitle.Text + "</strong>");

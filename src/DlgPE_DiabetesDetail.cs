@@ -91,10 +91,8 @@ namespace DradaRel
 
             string SaveTXTPath;
 
-            // The file is built under a .txt name next to the target and then renamed. For
-            // example, "D:\a\b.xls" becomes "D:\a\b.txt". An existing file with that name is
-            // overwritten.
-            SaveTXTPath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The file is built in a new temporary file and then moved onto the chosen path.
+            SaveTXTPath = Path.GetTempFileName();
             FileStream fs = new FileStream(SaveTXTPath, FileMode.Create);
             // Encoding.Default is the system ANSI code page, used for the Korean text.
             StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default);

@@ -90,9 +90,8 @@ namespace DradaRel
         {
             // A null path means no file has been chosen yet.
             if (SaveFilePath == null) return;
-            // Writes to a sibling temp file first, e.g. "C:\a\x.xls" becomes "C:\a\x.txt". Any
-            // existing file with that name is overwritten.
-            string SaveFileName = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // Writes to a new temporary file first and then moves it onto the chosen path.
+            string SaveFileName = System.IO.Path.GetTempFileName();
 
 
             System.IO.FileStream fs = new System.IO.FileStream(SaveFileName, System.IO.FileMode.Create);

@@ -95,9 +95,9 @@ namespace DradaRel
             if (SaveFilePath == null)
                 return;
 
-            // The file is written under a sibling .txt name first and moved onto the chosen path
+            // The file is written to a new temporary file first and moved onto the chosen path
             // only after the writer closes, so the .xls never holds a half-written table.
-            String TempFilePath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            String TempFilePath = Path.GetTempFileName();
 
             FileStream myStream_resKimcd = new FileStream(TempFilePath, FileMode.Create);
             // Encoding.Default is the machine's ANSI code page, so the Korean text is written in

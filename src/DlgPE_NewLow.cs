@@ -693,10 +693,9 @@ namespace DradaRel
             // Nothing is written unless a path was chosen in the save dialog.
             if (SaveFilePath == null) return;
 
-            // The page is first written to a .txt file beside the chosen path and then moved onto
-            // it, so "C:\out\a.xls" is written as "C:\out\a.txt". The chosen name must contain a
-            // dot, because everything after the last dot is cut off.
-            string sFile_txt = (SaveFilePath.Remove(SaveFilePath.LastIndexOf("."))) + ".txt";
+            // The page is first written to a new temporary file and then moved onto the chosen
+            // path.
+            string sFile_txt = Path.GetTempFileName();
 
 
             // Encoding.Default is the system ANSI code page, so the Korean text is stored in the

@@ -146,8 +146,8 @@ namespace DradaRel
                 return;
 
             // The content is HTML markup, which Excel opens under the .xls name. It is written to
-            // a .txt file with the same base name and then moved onto the chosen path.
-            string tmpPath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // a new temporary file and then moved onto the chosen path.
+            string tmpPath = Path.GetTempFileName();
             FileStream outFile = new FileStream(tmpPath, FileMode.Create);
             // Encoding.Default is the system ANSI code page, so the Korean text depends on the
             // machine's locale.

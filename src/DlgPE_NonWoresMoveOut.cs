@@ -169,10 +169,9 @@ namespace DradaRel {
             if ((this.SaveFilePath == null)) {
                 return;
             }
-            // The HTML is first written to a .txt beside the chosen path and then renamed to it.
-            // This relies on the chosen name having an extension, since Remove is given the last
-            // '.' position.
-            string path = (this.SaveFilePath.Remove(this.SaveFilePath.LastIndexOf(".")) + ".txt");
+            // The HTML is first written to a new temporary file and then moved onto the chosen
+            // path.
+            string path = System.IO.Path.GetTempFileName();
             System.IO.FileStream fileStream1 = new System.IO.FileStream(path, System.IO.FileMode.Create);
             // Encoding.Default is the system ANSI code page, so the Korean text is written in that
             // code page rather than UTF-8.

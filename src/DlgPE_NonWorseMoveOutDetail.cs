@@ -134,7 +134,7 @@ namespace DradaRel
         {
             // There is nothing to write unless a path was chosen in the dialog.
             if (SaveFilePath == null) return;
-            string newFilePath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            string newFilePath = Path.GetTempFileName();
             // 그냥 엑셀로 저장하면 HTML 특성상 코드 오류남
             System.IO.FileStream fs = new System.IO.FileStream(newFilePath, System.IO.FileMode.Create);
             // Encoding.Default is the system ANSI code page, so the Korean text is written in that
@@ -162,7 +162,6 @@ namespace DradaRel
             ws.Write("</td></tr></table></body>"); // end html
             ws.Close();
 
-            // 되도록이면 txt확장자를 그대로 유지할 것 .. 곧바로 .xls로 바꾸면 html포맷팅이 파일읽기에서 오류난다.
             if (File.Exists(SaveFilePath))
             {
                 // File.Move does not overwrite, so an existing target is removed first.

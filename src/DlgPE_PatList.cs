@@ -172,7 +172,7 @@ namespace DradaRel
         {
             if (SaveFilePath == null) return;
 
-            string excelFilePath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            string excelFilePath = Path.GetTempFileName();
             StreamWriter sw = new StreamWriter(new FileStream(excelFilePath, FileMode.Create), System.Text.Encoding.Default);
 
             sw.Write("<title>GalneTra - " + PatManager.HospitalName + " " + lbTitle.Text + "</title>");

@@ -211,9 +211,9 @@ namespace DradaRel
             // Nothing is written until a path has been chosen in the save dialog.
             if (SaveFilePath == null) return;
 
-            // The HTML is first written to a .txt next to the target, e.g. "D:\rep\x.xls" becomes
-            // "D:\rep\x.txt". FileMode.Create replaces any existing file of that name.
-            string FilePathTmp = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The HTML is first written to a new temporary file and then moved onto the chosen
+            // path.
+            string FilePathTmp = System.IO.Path.GetTempFileName();
             System.IO.FileStream fs = new System.IO.FileStream(FilePathTmp, System.IO.FileMode.Create);
             // Encoding.Default writes the Korean text in the system ANSI code page.
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);

@@ -203,10 +203,8 @@ namespace DradaRel
             // Stays null until the user confirms the save dialog at least once.
             if (SaveFilePath == null) return;
 
-            // The report is written to a .txt file beside the target and moved over it at the end.
-            // "C:\r\a.xls" becomes "C:\r\a.txt". The chosen path must contain a '.', or Remove(-1)
-            // throws.
-            string excelFilePath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The report is written to a new temporary file and moved over the target at the end.
+            string excelFilePath = Path.GetTempFileName();
             FileStream fs = new FileStream(excelFilePath, FileMode.Create);
             // Encoding.Default is the system ANSI code page, so the Korean text is written in the
             // local legacy encoding.

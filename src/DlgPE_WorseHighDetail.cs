@@ -155,9 +155,8 @@ namespace DradaRel
             if (SaveFilePath == null)
                 return;
 
-            // Markup goes first to a sibling file with a .txt extension, e.g. C:\out\r.xls gives
-            // C:\out\r.txt, which is later moved onto the chosen path.
-            String tempPath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // Markup goes first to a new temporary file, which is later moved onto the chosen path.
+            String tempPath = System.IO.Path.GetTempFileName();
             System.IO.FileStream fs = new System.IO.FileStream(tempPath, System.IO.FileMode.Create);
             // Encoding.Default is the system ANSI code page, so the Korean text is written in that
             // encoding.

@@ -163,11 +163,8 @@ namespace DradaRel
         {
             if (SaveFilePath == null) return;
 
-            // The HTML is written to a .txt beside the target and then moved into place. For
-            // example, C:\r\a.xls becomes C:\r\a.txt. The path must contain a dot, since
-            // LastIndexOf returns -1 otherwise and Remove throws. An existing .txt of that name is
-            // overwritten.
-            string temp_path = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt"; ;
+            // The HTML is written to a new temporary file and then moved into place.
+            string temp_path = Path.GetTempFileName(); ;
 
             FileStream fs = new FileStream(temp_path, FileMode.Create);
             // Encoding.Default is the system ANSI code page, so the Korean text is stored in that

@@ -126,9 +126,8 @@ namespace DradaRel
         {
             if (SaveFilePath == null) return;
 
-            // The table is written to a .txt file next to the target and moved into place at the
-            // end. This requires a dot somewhere in the path.
-            string saveFilePath_tmp = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The table is written to a new temporary file and moved into place at the end.
+            string saveFilePath_tmp = Path.GetTempFileName();
 
             FileStream fs = new FileStream(saveFilePath_tmp, FileMode.Create);
             // Encoding.Default is the system ANSI code page, not UTF-8.

@@ -334,10 +334,9 @@ namespace DradaRel
         private void ChangeExcel()
         {
             if (SaveFilePath == null) return;
-            // The table is first written to a .txt file next to the chosen path, e.g.
-            // "D:\out\report.xls" becomes "D:\out\report.txt", and is then moved onto the chosen
+            // The table is first written to a new temporary file and then moved onto the chosen
             // name.
-            string filepath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(@".")) + ".txt";
+            string filepath = Path.GetTempFileName();
             FileStream stream = new FileStream(filepath, FileMode.Create);
             StreamWriter sw = new StreamWriter(stream, Encoding.UTF8);
             String title = "<br><p><center><font color='#6583c9'><h2><b>" + PatManager.HospitalName + "(" + lbFormName.Text + ")</b></h2></font></center></br>";

@@ -305,9 +305,9 @@ namespace DradaRel
         {
             if (SaveFilePath == null)
                 return;
-            // The HTML goes into a .txt next to the target first, e.g. "a.xls" → "a.txt", and is
-            // then renamed to the chosen name.
-            string TextFileName = SaveFilePath.Remove(SaveFilePath.LastIndexOf("."))+ ".txt";
+            // The HTML goes into a new temporary file first and is then moved onto the chosen
+            // name.
+            string TextFileName = Path.GetTempFileName();
 
             FileStream fs = new FileStream(TextFileName, FileMode.Create);
             StreamWriter writer = new StreamWriter(fs, Encoding.UTF8);

@@ -675,9 +675,9 @@ namespace DradaRel
             if (this.SaveFilePath == null)
                 return;
 
-            // The HTML is first written to a .txt file next to the chosen path, then moved onto
-            // it. The path must contain a dot, or LastIndexOf returns -1 and Remove throws.
-            var fileStream = new FileStream(SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt", FileMode.Create);
+            // The HTML is first written to a new temporary file, then moved onto the chosen path.
+            string tempFilePath = Path.GetTempFileName();
+            var fileStream = new FileStream(tempFilePath, FileMode.Create);
             var writer = new StreamWriter(fileStream, Encoding.UTF8);
 
             string _headHTML = "<br><p><center><font color='#6583c9'><h2><b>" + PatManager.HospitalName + "(" + this.curYear + "년)주 / 부 분류</b></h2></font></center></br>";
@@ -722,7 +722,7 @@ namespace DradaRel
                 System.IO.File.Delete(this.SaveFilePath);
             }
 
-            System.IO.File.Move(SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt", this.SaveFilePath);
+            System.IO.File.Move(tempFilePath, this.SaveFilePath);
 
             string fileName = this.SaveFilePath.Remove(0, (this.SaveFilePath.LastIndexOf(@"\") + 1));
             var msgResult = MessageBox.Show("'" + fileName + "'을(를) 저장하였습니다.\r\n파일을 여시겠습니까?", "DradaRel", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);

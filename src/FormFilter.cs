@@ -363,9 +363,8 @@ new String[]{"압박성 궤양 1단계", "압박성 궤양 2단계", "압박성 
             if (SaveFilePath == null)
                 return;
 
-            // The table is written to a .txt beside the target and then moved into place.
-            // Remove(LastIndexOf(".")) needs the chosen path to contain a dot.
-            string tempfilepath = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The table is written to a new temporary file first and then moved into place.
+            string tempfilepath = Path.GetTempFileName();
             FileStream fs = new FileStream(tempfilepath, FileMode.Create);
             StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
 

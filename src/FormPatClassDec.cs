@@ -430,15 +430,15 @@ namespace DradaRel
         }
 
         /// <summary>
-        /// The file is HTML written under the chosen .xls name. It is written to a .txt beside the
-        /// target and moved over it only after writing has finished.
+        /// The file is HTML written under the chosen .xls name. It is written to a new temporary
+        /// file and moved over the target only after writing has finished.
         /// </summary>
         private void ChangeExcel()
         {
             if (this.SaveFilePath == null) return;
 
             // txt -> html 부분
-            string txtPath = this.SaveFilePath.Remove(this.SaveFilePath.LastIndexOf(".")) + ".txt";
+            string txtPath = Path.GetTempFileName();
             FileStream _fileStream = new FileStream(txtPath, FileMode.Create);
             // Encoding.Default writes the Korean text in the machine's ANSI code page.
             StreamWriter _sw = new StreamWriter(_fileStream, System.Text.Encoding.Default);

@@ -518,8 +518,8 @@ namespace DradaRel
         }
         
         /// <summary>
-        /// Writes the grid as an HTML table to a .txt file, then moves it to the chosen .xls path
-        /// so Excel opens it as a sheet.
+        /// Writes the grid as an HTML table to a temporary file, then moves it to the chosen .xls
+        /// path so Excel opens it as a sheet.
         /// </summary>
         private void ChangeExcel()
         {

@@ -766,9 +766,9 @@ namespace DradaRel
             if (this.SaveFilePath == null)
                 return;
 
-            // The HTML table is first written to a .txt file beside the target, then renamed to
-            // the chosen .xls name.
-            string tmpFilePath = SaveFilePath.Remove(SaveFilePath.LastIndexOf("."))+".txt";
+            // The HTML table is first written to a new temporary file, then moved onto the chosen
+            // .xls name.
+            string tmpFilePath = Path.GetTempFileName();
 
             // 파일 스트림 설정
             FileStream file = new FileStream(tmpFilePath, FileMode.Create);

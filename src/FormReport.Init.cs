@@ -685,9 +685,8 @@ namespace DradaRel
             if (SaveFilePath == null)
                 return;
 
-            // The HTML is first written to a .txt file beside the target and moved into place
-            // afterwards; the chosen path must contain a dot for this to work.
-            string SaveFilePathTemp = SaveFilePath.Remove(SaveFilePath.LastIndexOf(".")) + ".txt";
+            // The HTML is first written to a new temporary file and moved into place afterwards.
+            string SaveFilePathTemp = Path.GetTempFileName();
 
             FileStream fs = new FileStream(SaveFilePathTemp,FileMode.Create);
             StreamWriter wrt = new StreamWriter(fs,Encoding.UTF8);

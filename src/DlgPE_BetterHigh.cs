@@ -229,7 +229,7 @@ namespace DradaRel
 
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, FilePath)) return;
             }
 
             // The report is written to a temporary file first and moved into place only once

@@ -185,7 +185,7 @@ namespace DradaRel
 
             // File.Move throws if the destination exists, so an earlier file of that name is
             // removed first.
-            if (File.Exists(SaveFilePath)) File.Delete(SaveFilePath);
+            if (File.Exists(SaveFilePath) && !ExportFile.DeleteTarget(SaveFilePath, sPath)) return;
             File.Move(sPath, SaveFilePath);
 
             // Keeps only the file name after the last backslash for the message.

@@ -186,7 +186,7 @@ namespace DradaRel
             // File.Move fails if the target exists, so the old file is removed first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, HtmlFilePath)) return;
             }
             File.Move(HtmlFilePath, SaveFilePath);
 

@@ -78,7 +78,7 @@ namespace DradaRel
             FileWriter.Write("</table></body>");
             FileWriter.Close();
 
-            if (File.Exists(SaveFilePath)) File.Delete(SaveFilePath);
+            if (File.Exists(SaveFilePath) && !ExportFile.DeleteTarget(SaveFilePath, TempFilePath)) return;
             File.Move(TempFilePath, SaveFilePath);
 
             string FileName = SaveFilePath.Remove(0, SaveFilePath.LastIndexOf("\\") + 1);

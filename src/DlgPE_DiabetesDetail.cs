@@ -185,7 +185,7 @@ namespace DradaRel
             // File.Move throws if the destination exists, so the earlier file is removed first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, SaveTXTPath)) return;
             }
             File.Move(SaveTXTPath, SaveFilePath);
 

@@ -137,7 +137,7 @@ namespace DradaRel
             // removed first.
             if (System.IO.File.Exists(SaveFilePath))
             {
-                System.IO.File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, SaveFileName)) return;
             }
             System.IO.File.Move(SaveFileName, SaveFilePath);
 

@@ -134,7 +134,7 @@ namespace DradaRel
             // deleted first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, TempFilePath)) return;
             }
             File.Move(TempFilePath, SaveFilePath);
 

@@ -191,7 +191,7 @@ namespace DradaRel
             stm.Close();
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, tmpFilepath)) return;
             }
             File.Move(tmpFilepath, SaveFilePath);
             

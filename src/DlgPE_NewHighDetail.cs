@@ -252,7 +252,7 @@ namespace DradaRel
         // removed first.
         if (File.Exists(SaveFilePath))
         {
-            File.Delete(SaveFilePath);
+            if (!ExportFile.DeleteTarget(SaveFilePath, sFileName)) return;
         }
 
         File.Move(sFileName, SaveFilePath);

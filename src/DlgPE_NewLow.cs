@@ -760,7 +760,7 @@ namespace DradaRel
             // is deleted first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, sFile_txt)) return;
             }
             File.Move(sFile_txt, SaveFilePath);
 

@@ -180,7 +180,7 @@ namespace DradaRel
             // File.Move throws when the destination exists, so any earlier file is removed first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, tmpPath)) return;
             }
 
             File.Move(tmpPath, SaveFilePath);

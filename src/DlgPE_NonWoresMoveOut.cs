@@ -238,14 +238,7 @@ namespace DradaRel {
             // File.Move throws if the target exists, so any earlier file with the chosen name is
             // removed first.
             if (System.IO.File.Exists(this.SaveFilePath)) {
-                try {
-                    System.IO.File.Delete(this.SaveFilePath);
-                }
-                catch (System.IO.IOException) {
-                    System.IO.File.Delete(path);
-                    MessageBox.Show("파일이 다른 프로그램에서 사용 중입니다.\r\n파일을 닫은 후 다시 저장하십시오.", "DradaRel", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    return;
-                }
+                if (!ExportFile.DeleteTarget(this.SaveFilePath, path)) return;
             }
             System.IO.File.Move(path, this.SaveFilePath);
             // Only the file name after the last backslash is shown in the message.

@@ -165,7 +165,7 @@ namespace DradaRel
             if (File.Exists(SaveFilePath))
             {
                 // File.Move does not overwrite, so an existing target is removed first.
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, newFilePath)) return;
             }
             File.Move(newFilePath, SaveFilePath);
 

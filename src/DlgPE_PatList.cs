@@ -195,7 +195,7 @@ namespace DradaRel
             sw.Write("</table></body>");
             sw.Close();
 
-            if (File.Exists(SaveFilePath)) File.Delete(SaveFilePath);
+            if (File.Exists(SaveFilePath) && !ExportFile.DeleteTarget(SaveFilePath, excelFilePath)) return;
             File.Move(excelFilePath, SaveFilePath);
 
             string FileName = SaveFilePath.Remove(0, SaveFilePath.LastIndexOf("\\") + 1);

@@ -295,7 +295,7 @@ namespace DradaRel
             // is already there.
             if (System.IO.File.Exists(SaveFilePath))
             {
-                System.IO.File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, FilePathTmp)) return;
             }
             // The finished HTML is renamed to the chosen .xls name so Excel opens it as a
             // workbook.

@@ -335,7 +335,7 @@ namespace DradaRel
             // File.Move throws if the target exists, so any earlier file is removed first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, TempPath)) return;
             }
 
             File.Move(TempPath, SaveFilePath);

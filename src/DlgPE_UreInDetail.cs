@@ -166,7 +166,7 @@ namespace DradaRel
             // is replaced only after the temp file is fully written and closed.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, tempSaveFilePath)) return;
             }
             File.Move(tempSaveFilePath, SaveFilePath);
 

@@ -329,7 +329,7 @@ namespace DradaRel
             // is removed first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, excelFilePath)) return;
             }
 
             File.Move(excelFilePath, SaveFilePath);

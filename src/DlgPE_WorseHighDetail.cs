@@ -253,7 +253,7 @@ namespace DradaRel
             // is deleted first.
             if (System.IO.File.Exists(SaveFilePath))
             {
-                System.IO.File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, tempPath)) return;
             }
             System.IO.File.Move(tempPath, SaveFilePath);
 

@@ -254,7 +254,7 @@ namespace DradaRel
             // 기존파일이 있다면, 삭제
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, temp_path)) return;
             }
             // File.Move throws when the destination exists, which is why the old file is deleted
             // first.

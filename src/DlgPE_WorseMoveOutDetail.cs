@@ -167,7 +167,7 @@ namespace DradaRel
             // File.Move does not overwrite, so an existing file is deleted first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, saveFilePath_tmp)) return;
             }
 
             File.Move(saveFilePath_tmp, SaveFilePath);

@@ -361,7 +361,7 @@ namespace DradaRel
             // first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, filepath)) return;
             }
             File.Move(filepath, SaveFilePath);
             // Takes the text after the last backslash, e.g. "D:\out\report.xls" gives

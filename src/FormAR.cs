@@ -354,7 +354,7 @@ namespace DradaRel
             // is deleted first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, TextFileName)) return;
             }
             File.Move(TextFileName, SaveFilePath);
 

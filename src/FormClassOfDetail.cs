@@ -719,7 +719,7 @@ namespace DradaRel
             //--------
             if (System.IO.File.Exists(this.SaveFilePath))
             {
-                System.IO.File.Delete(this.SaveFilePath);
+                if (!ExportFile.DeleteTarget(this.SaveFilePath, tempFilePath)) return;
             }
 
             System.IO.File.Move(tempFilePath, this.SaveFilePath);

@@ -403,16 +403,7 @@ new String[]{"압박성 궤양 1단계", "압박성 궤양 2단계", "압박성 
             // File.Move throws if the destination exists, so an older file is deleted first.
             if (System.IO.File.Exists(SaveFilePath))
             {
-                try
-                {
-                    System.IO.File.Delete(SaveFilePath);
-                }
-                catch (IOException)
-                {
-                    System.IO.File.Delete(tempfilepath);
-                    MessageBox.Show("파일이 다른 프로그램에서 사용 중입니다.\r\n파일을 닫은 후 다시 저장하십시오.", "DradaRel", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    return;
-                }
+                if (!ExportFile.DeleteTarget(SaveFilePath, tempfilepath)) return;
             }
 
             System.IO.File.Move(tempfilepath, SaveFilePath);

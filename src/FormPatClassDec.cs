@@ -504,7 +504,7 @@ namespace DradaRel
             // deleted first.
             if (File.Exists(this.SaveFilePath))   // SaveFilePath에 해당 파일이 존재한다면
             {
-                File.Delete(this.SaveFilePath);   // 해당 파일 삭제
+                if (!ExportFile.DeleteTarget(this.SaveFilePath, txtPath)) return;   // 해당 파일 삭제
             }
 
             File.Move(txtPath, this.SaveFilePath);   // txtPath에 해당하는 파일을 SaveFilePath에 해당하는 이름으로 복사+삭제

@@ -559,7 +559,7 @@ namespace DradaRel
             // same name is deleted first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, tempSaveFile)) return;
             }
             File.Move(tempSaveFile, SaveFilePath);
 

@@ -566,7 +566,7 @@ namespace DradaRel
             // File.Move fails if the destination exists, so an older file is deleted first.
             if (File.Exists(SaveFilePath))
             {
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, tempPath)) return;
             }
 
             File.Move(tempPath, SaveFilePath);

@@ -813,7 +813,7 @@ namespace DradaRel
 
 
             // File이 이미 존재하면 지우고 엑셀 파일 이름으로 바꾸어 저장하는 부분
-            if (File.Exists(this.SaveFilePath)) { File.Delete(this.SaveFilePath); }
+            if (File.Exists(this.SaveFilePath) && !ExportFile.DeleteTarget(this.SaveFilePath, tmpFilePath)) return;
             // The existing target is deleted first because File.Move fails when the destination
             // exists.
             File.Move(tmpFilePath, this.SaveFilePath);

@@ -746,7 +746,7 @@ namespace DradaRel
             {
                 // File.Move throws if the destination exists, so any existing file is removed
                 // first.
-                File.Delete(SaveFilePath);
+                if (!ExportFile.DeleteTarget(SaveFilePath, SaveFilePathTemp)) return;
             }
             File.Move(SaveFilePathTemp, SaveFilePath);
 

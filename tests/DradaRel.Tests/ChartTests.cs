@@ -76,14 +76,15 @@ namespace DradaRel.Tests
             MDData md;
             FormPatScoreCom form = OpenPatScoreCom(out md);
             DataGridView grid = (DataGridView)form.Controls.Find("ndgvData", true)[0];
-            // February's header spans columns 3 and 4 (month m starts at column 2m-1); the
-            // selection stays on "구분", as on Mono, where CellClick comes before it moves.
-            foreach (int column in new[] { 3, 4 })
+            // February's header spans columns 3 and 4 (month m starts at column 2m-1), January's
+            // starts at column 1; the selection stays on "구분", as on Mono, where CellClick comes
+            // before it moves.
+            foreach (var click in new[] { (column: 3, month: "2"), (column: 4, month: "2"), (column: 1, month: "1") })
             {
-                Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(column, 0));
+                Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(click.column, 0));
 
                 DlgPatScoreComPie dlg = TestSam.Opened<DlgPatScoreComPie>();
-                Assert.Equal(md.GetPatScoreComPie("2024", "2"), Values(dlg.PieSrs));
+                Assert.Equal(md.GetPatScoreComPie("2024", click.month), Values(dlg.PieSrs));
                 Assert.Equal(ScoreManager.dicScore.Count, dlg.PieSrs.Values.Count);
                 dlg.Close();
             }

@@ -78,6 +78,23 @@ namespace DradaRel.Tests
             }
         }
 
+        /// <summary>The class lists show each card value in its own column: RUA's nutrition stoma
+        /// care (row 36) and PAINB's face pain grade (row 16), both in the main column.</summary>
+        [Fact]
+        public void ClassListsShowEachCardValueInItsColumn()
+        {
+            MDData md = Uploaded(WriteFile("202401",
+                Record("RUA", "4001011000001", "20231201", "2", "20240105", "pat_internal_operation_ru=1", "pat_nutrition=1"),
+                Record("PAINB", "5002022000002", "20231201", "2", "20240105", "pat_ache_frequency=2", "pat_ache_cure=1", "pat_FPS_grade=4")));
+            DlgWhoIsClass stoma = new DlgWhoIsClass(), pain = new DlgWhoIsClass();
+            stoma.SetProperty(36, 2, "2024", md);
+            pain.SetProperty(16, 2, "2024", md);
+
+            DataRow ru = stoma.tb_Data.Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "O", "X", "X" }, new[] { ru["영양관련루관리"], ru["배뇨관련루관리"], ru["배변관련루관리"] });
+            Assert.Equal("4", pain.tb_Data.Rows.Cast<DataRow>().Single()["얼굴통증등급"]);
+        }
+
         [Fact]
         public void PatScoreNameOpensThePatientsMonths()
         {
@@ -173,6 +190,21 @@ namespace DradaRel.Tests
             Assert.Equal(new[] { "KIMA", "PARKC" }, Names(Opened<DlgPE_WeightDetail>().tb_DetailData, "이름"));
 
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.StartsWith("DlgPE")).ToArray()) f.Close();
+        }
+
+        /// <summary>PE1: KIMA's CDR is over a year old, but her GDS is recent, so she counts as
+        /// assessed.</summary>
+        [Fact]
+        public void MMSEIndicatorTakesARecentGDSAfterAnOldCDR()
+        {
+            MDData md = TwoMonths(kimaFeb: new[] { "pat_dem=1", "pat_implement_sure=1", "pat_implement_score=20", "pat_implement_date=20231215",
+                "pat_cdr_sure=1", "pat_cdr_score=01", "pat_cdr_date=20220105", "pat_gds_sure=1", "pat_gds_score=3", "pat_gds_date=20231215" });
+            ProprietyEstimateControl control = Indicator(md, 1);
+
+            Answering(DialogResult.OK, () => Call(control, "ShowDlgPEPatList", 1, "100%"));
+
+            Assert.Equal("분자:KIMA", Opened<DlgPE_MMSE>().listGroup.Select(g => g.Kind + ":" + string.Join(",", g.Names)).First());
+            Opened<DlgPE_MMSE>().Close();
         }
 
         [Fact]

@@ -84,6 +84,17 @@ namespace DradaRel.Tests
             Assert.Contains(shows, Texts(Get<Panel>(form, "pnClient")));
         }
 
+        /// <summary>A second menu click while the first view still loads is let go.</summary>
+        [Fact]
+        public void MenuClickWhileAViewLoadsIsIgnored()
+        {
+            FormMain main = StartMain(UploadTwoMonths);
+            Get<ToolStripMenuItem>(main, "환자분류군구성ToolStripMenuItem").PerformClick();
+            ClickMenu(main, "주부분류ToolStripMenuItem");
+
+            Shown(main, Get<Form>(main, "fmPatScoreCom"));
+        }
+
         [Fact]
         public void EndClosesTheMainWindow()
         {

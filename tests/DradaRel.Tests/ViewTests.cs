@@ -116,7 +116,9 @@ namespace DradaRel.Tests
         [Fact]
         public void ReportListsTheChecksThatFindPatients()
         {
-            FormReport view = Open<FormReport>(TwoMonths(kimaFeb: new[] { "pat_weight_sure=1", "pat_weight=0150", "pat_second_bedsore=1" }));
+            FormReport view = Open<FormReport>(TwoMonths(
+                kimaJan: new[] { "pat_weight_sure=1", "pat_weight=0150", "pat_weight_date=20240105", "pat_heat_daysum=03" },
+                kimaFeb: new[] { "pat_weight_sure=1", "pat_weight=0150", "pat_weight_date=20240205", "pat_weight_reduce=1", "pat_heat_daysum=05", "pat_second_bedsore=1" }));
 
             MonthReportControl[] reports = Get<Panel>(view, "panel1").Controls.OfType<MonthReportControl>().ToArray();
             Assert.Equal("2024년 02월 리포트", Get<Label>(view, "lbFormName").Text);
@@ -127,15 +129,33 @@ namespace DradaRel.Tests
             MonthReportControl bedSore = reports.Single(r => r.lbReportTitle.Text.StartsWith("욕창 2단계 이상에"));
             Assert.Equal(new object[] { "KIMA", "1", "0", "0", "0", "0", "0", "X", "X", "X", "X" },
                 bedSore.nDataReport.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            // A weight kept but checked as reduced: the fever days are February's own.
+            MonthReportControl notReduced = reports.Single(r => r.lbReportTitle.Text == "체중감소가 아니나 체크한 환자 (1명)");
+            Assert.Equal("5", notReduced.nDataReport[8, 0].Value);
+        }
+
+        /// <summary>Check 10 shows each resident's own dressing place: BEDB's, with none marked,
+        /// after BEDA's on the foot.</summary>
+        [Fact]
+        public void BedSoreCheckShowsEachResidentsDressingPlace()
+        {
+            string[] sore = { "pat_second_bedsore=1", "pat_skin_dressing=1" };
+            FormReport view = Open<FormReport>(Uploaded(WriteFile("202402",
+                Record("BEDA", "4001011000001", "20231201", "2", "20240205", sore.Concat(new[] { "pat_dressing_feet=1" }).ToArray()),
+                Record("BEDB", "5002022000002", "20231201", "2", "20240205", sore))));
+
+            MonthReportControl bedSore = Get<Panel>(view, "panel1").Controls.OfType<MonthReportControl>().Single(r => r.lbReportTitle.Text.StartsWith("욕창 2단계 이상에"));
+            Assert.Equal(new object[] { "발", "" }, new[] { bedSore.nDataReport[10, 0].Value, bedSore.nDataReport[10, 1].Value });
         }
 
         [Fact]
         public void FilterShowsTheChosenColumns()
         {
-            FormFilter view = Open<FormFilter>(TwoMonths());
+            FormFilter view = Open<FormFilter>(TwoMonths(kimaFeb: new[] { "pat_intubation_daysum=12" }));
             NCheckBox[][] boxes = Get<NCheckBox[][]>(view, "ncbElements");
             boxes[0][0].Checked = true;    // A. 입원일
             boxes[3][4].Checked = true;    // D. 식사하기
+            boxes[8][10].Checked = true;   // I. 경관영양일수
 
             Get<NComboBox>(view, "nCBYear").Text = "202402";
             Click(view, "nbtLoadBarChart_Click");
@@ -143,6 +163,7 @@ namespace DradaRel.Tests
             DataTable shown = (DataTable)Get<NDataGridView>(view, "ndgvFilter").DataSource;
             Assert.Equal(new[] { "입원일", "식사하기" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => n == "입원일" || n == "식사하기").ToArray());
             Assert.Equal(2, shown.Rows.Count);
+            Assert.Contains("12", shown.Rows.Cast<DataRow>().Select(r => r["경관영양일수"]));
         }
 
         [Fact]
@@ -214,11 +235,14 @@ namespace DradaRel.Tests
         [Fact]
         public void ARMarksAreSavedAndReadBack()
         {
+            Assert.EndsWith("(0명)", Get<Label>(Open<FormAR>(NewDatabase()), "lbPeriod").Text);
             MDData md = TwoMonths();
             FormAR view = Open<FormAR>(md);
             DataGridView grid = Get<DataGridView>(view, "ndgvData");
             Assert.Equal(new[] { "KIMA", "PARKC" }, Column(grid, 0));
 
+            // A click on the flag column's header marks nothing.
+            Call(view, "ndgvData_CellClick", grid, new DataGridViewCellEventArgs(3, -1));
             Call(view, "ndgvData_CellClick", grid, new DataGridViewCellEventArgs(3, 1));
             Click(view, "nButton1_Click");
 

@@ -2,9 +2,9 @@ namespace DradaRel.DBCtrl
 {
     /// <summary>
     /// SAM 항목의 코드값. The detail lists switch on these with (int), so each value is the code
-    /// that the label helpers of MDData.20 give the same name: GetScoreDiv for Scope, BodFunction
-    /// for OptionSAM.점수, GetExcrete for OptionSAM.조절기능.점수, and Ox ("1" ○, "0" X) for the
-    /// yes/no items (혼수, 마비, 손상, 유치도뇨관삽입).
+    /// that the label helpers of MDData.ChecksUrineLabels give the same name: GetScoreDiv for
+    /// Scope, BodFunction for OptionSAM.점수, GetExcrete for OptionSAM.조절기능.점수, and Ox ("1" ○,
+    /// "0" X) for the yes/no items (혼수, 마비, 손상, 유치도뇨관삽입).
     /// </summary>
     public static class G
     {

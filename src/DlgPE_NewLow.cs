@@ -765,7 +765,7 @@ namespace DradaRel
             File.Move(sFile_txt, SaveFilePath);
 
 
-            string txt = SaveFilePath.Remove(0, SaveFilePath.LastIndexOf("\\") + 2);
+            string txt = SaveFilePath.Remove(0, SaveFilePath.LastIndexOf("\\") + 1);
 
             DialogResult result = MessageBox.Show("'" + txt + "'" + "을(를) 저장하였습니다." + "\r\n" + "파일을 여시겠습니까?", "DradaRel", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
 

@@ -257,7 +257,7 @@ namespace DradaRel
             }
             System.IO.File.Move(tempPath, SaveFilePath);
 
-            String fileName = SaveFilePath.Remove(0, SaveFilePath.LastIndexOf("\\") + 2);
+            String fileName = SaveFilePath.Remove(0, SaveFilePath.LastIndexOf("\\") + 1);
             DialogResult diaResult = MessageBox.Show("'" + fileName + "'을(를) 저장하였습니다.\r\n파일을 여시겠습니까?", "DradaRel",
                               MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
             // Only on OK does a visible Excel instance start; with DisplayAlerts off, Excel does

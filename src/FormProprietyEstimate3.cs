@@ -65,8 +65,7 @@ namespace DradaRel
                         years = myMDData.GetYears();
                         foreach (string year in years)
                         {
-                            string strYear = year;
-                            nComboBox1.Items.Add(strYear);
+                            nComboBox1.Items.Add(year);
                         }
                     }
                     else
@@ -75,8 +74,7 @@ namespace DradaRel
                         years = myMDData.GetYears();
                         foreach (string year in years)
                         {
-                            string strYear = year;
-                            nComboBox1.Items.Add(strYear);
+                            nComboBox1.Items.Add(year);
                         }
                     }
                     if (InitialYear == null && InitialMonth == null)
@@ -127,8 +125,7 @@ namespace DradaRel
                         years = myMDData.GetYears();
                         foreach (string year in years)
                         {
-                            string strYear = year;
-                            nComboBox1.Items.Add(strYear);
+                            nComboBox1.Items.Add(year);
                         }
                     }
                     else
@@ -137,8 +134,7 @@ namespace DradaRel
                         years = myMDData.GetYears();
                         foreach (string year in years)
                         {
-                            string strYear = year;
-                            nComboBox1.Items.Add(strYear);
+                            nComboBox1.Items.Add(year);
                         }
                     }
                     if (InitialYear == null && InitialMonth == null)

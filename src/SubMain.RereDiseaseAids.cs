@@ -71,7 +71,7 @@ namespace DradaRel
                 {
                     var newRow = ahn.NewRow();
                     newRow["환자명"] = card.pat_patient_name;
-                    newRow["근무력/근신경성"] = CheckOX((object)card.pat_myasthenia);
+                    newRow["근무력/근신경성"] = CheckOX(card.pat_myasthenia);
                     newRow["원발성장애"] = CheckOX(card.pat_proto_muscle);
                     newRow["헌팅톤"] = CheckOX(card.pat_huntington);
                     newRow["운동실조"] = CheckOX(card.pat_hereditary);
@@ -152,7 +152,7 @@ namespace DradaRel
                 {
                     var newRow = ahn.NewRow();
                     newRow["환자명"] = card.pat_patient_name;
-                    newRow["근무력/근신경성"] = CheckOX((object)card.pat_myasthenia);
+                    newRow["근무력/근신경성"] = CheckOX(card.pat_myasthenia);
                     newRow["원발성장애"] = CheckOX(card.pat_proto_muscle);
                     newRow["헌팅톤"] = CheckOX(card.pat_huntington);
                     newRow["운동실조"] = CheckOX(card.pat_hereditary);
@@ -227,7 +227,7 @@ namespace DradaRel
                 {
                     var newRow = ahn.NewRow();
                     newRow["환자명"] = card.pat_patient_name;
-                    newRow["후천성면역결핍증여부"] = CheckOX((object)card.pat_aids);
+                    newRow["후천성면역결핍증여부"] = CheckOX(card.pat_aids);
                     newRow["ADL"] = card.pat_adl;
                     newRow["옷벗고입기"] = Pat_BodyFunctions(card.pat_dress_ability);
                     newRow["세수하기"] = Pat_BodyFunctions(card.pat_wash_up);
@@ -284,7 +284,7 @@ namespace DradaRel
                 {
                     var newRow = ahn.NewRow();
                     newRow["환자명"] = card.pat_patient_name;
-                    newRow["후천성면역결핍증여부"] = CheckOX((object)card.pat_aids);
+                    newRow["후천성면역결핍증여부"] = CheckOX(card.pat_aids);
                     newRow["ADL"] = card.pat_adl;
                     newRow["옷벗고입기"] = Pat_BodyFunctions(card.pat_dress_ability);
                     newRow["세수하기"] = Pat_BodyFunctions(card.pat_wash_up);

@@ -139,16 +139,16 @@ namespace DradaRel.DBCtrl
                         }
 
                         string filename1 = _fileName.Substring(_fileName.LastIndexOf("\\") + 1);
-                        DataTable tttt = new DataTable();
-                        string tttt1 = strMDBConnection;
-                        string tttt2 = "SELECT * FROM [pat_score_card_" + PatManager.HospitalCode + "] where pat_md_institution = ? and pat_file_name = ?";
-                        OleDbDataAdapter tttt3 = new OleDbDataAdapter(tttt2, tttt1);
-                        tttt3.SelectCommand.Parameters.AddWithValue("?", _patNum);
-                        tttt3.SelectCommand.Parameters.AddWithValue("?", filename1);
-                        OleDbCommandBuilder tttt4 = new OleDbCommandBuilder(tttt3);
-                        tttt3.Fill(tttt);
+                        DataTable dt_storedFile = new DataTable();
+                        string connStr = strMDBConnection;
+                        string myQuery_storedFile = "SELECT * FROM [pat_score_card_" + PatManager.HospitalCode + "] where pat_md_institution = ? and pat_file_name = ?";
+                        OleDbDataAdapter ad_storedFile = new OleDbDataAdapter(myQuery_storedFile, connStr);
+                        ad_storedFile.SelectCommand.Parameters.AddWithValue("?", _patNum);
+                        ad_storedFile.SelectCommand.Parameters.AddWithValue("?", filename1);
+                        OleDbCommandBuilder db_storedFile = new OleDbCommandBuilder(ad_storedFile);
+                        ad_storedFile.Fill(dt_storedFile);
 
-                        if (tttt.Rows.Count > 0)
+                        if (dt_storedFile.Rows.Count > 0)
                         {
                             IsExistMonth = true;
                             return;

@@ -9,7 +9,7 @@ namespace DradaRel
     {
         private System.Data.DataTable CheckRereDisease()
         {
-            var ahn = new System.Data.DataTable();
+            var result = new System.Data.DataTable();
             System.Data.DataTable dt;
             if (intSubMain % 2 == 0)
             {
@@ -45,31 +45,31 @@ namespace DradaRel
                                 pat_use_toilet = (string)card["pat_use_toilet"]
                             };
 
-                ahn.Columns.Add("환자명", typeof(string));
-                ahn.Columns.Add("근무력/근신경성", typeof(string));
-                ahn.Columns.Add("원발성장애", typeof(string));
-                ahn.Columns.Add("헌팅톤", typeof(string));
-                ahn.Columns.Add("운동실조", typeof(string));
-                ahn.Columns.Add("근육위축", typeof(string));
-                ahn.Columns.Add("일차전신위축", typeof(string));
-                ahn.Columns.Add("안근마비", typeof(string));
-                ahn.Columns.Add("비정형바이러스", typeof(string));
-                ahn.Columns.Add("리이증후군", typeof(string));
-                ahn.Columns.Add("ADL", typeof(int));
-                ahn.Columns.Add("옷벗고입기", typeof(string));
-                ahn.Columns.Add("세수하기", typeof(string));
-                ahn.Columns.Add("양치질하기", typeof(string));
-                ahn.Columns.Add("목욕하기", typeof(string));
-                ahn.Columns.Add("식사하기", typeof(string));
-                ahn.Columns.Add("체위변경하기", typeof(string));
-                ahn.Columns.Add("일어나앉기", typeof(string));
-                ahn.Columns.Add("옮겨앉기", typeof(string));
-                ahn.Columns.Add("방밖으로나오기", typeof(string));
-                ahn.Columns.Add("화장실사용하기", typeof(string));
+                result.Columns.Add("환자명", typeof(string));
+                result.Columns.Add("근무력/근신경성", typeof(string));
+                result.Columns.Add("원발성장애", typeof(string));
+                result.Columns.Add("헌팅톤", typeof(string));
+                result.Columns.Add("운동실조", typeof(string));
+                result.Columns.Add("근육위축", typeof(string));
+                result.Columns.Add("일차전신위축", typeof(string));
+                result.Columns.Add("안근마비", typeof(string));
+                result.Columns.Add("비정형바이러스", typeof(string));
+                result.Columns.Add("리이증후군", typeof(string));
+                result.Columns.Add("ADL", typeof(int));
+                result.Columns.Add("옷벗고입기", typeof(string));
+                result.Columns.Add("세수하기", typeof(string));
+                result.Columns.Add("양치질하기", typeof(string));
+                result.Columns.Add("목욕하기", typeof(string));
+                result.Columns.Add("식사하기", typeof(string));
+                result.Columns.Add("체위변경하기", typeof(string));
+                result.Columns.Add("일어나앉기", typeof(string));
+                result.Columns.Add("옮겨앉기", typeof(string));
+                result.Columns.Add("방밖으로나오기", typeof(string));
+                result.Columns.Add("화장실사용하기", typeof(string));
 
                 foreach (var card in cards)
                 {
-                    var newRow = ahn.NewRow();
+                    var newRow = result.NewRow();
                     newRow["환자명"] = card.pat_patient_name;
                     newRow["근무력/근신경성"] = CheckOX(card.pat_myasthenia);
                     newRow["원발성장애"] = CheckOX(card.pat_proto_muscle);
@@ -92,7 +92,7 @@ namespace DradaRel
                     newRow["방밖으로나오기"] = Pat_BodyFunctions(card.pat_move_out);
                     newRow["화장실사용하기"] = Pat_BodyFunctions(card.pat_use_toilet);
 
-                    ahn.Rows.Add(newRow);
+                    result.Rows.Add(newRow);
                 }
             }
             else
@@ -126,31 +126,31 @@ namespace DradaRel
                                 pat_use_toilet = (string)card["pat_use_toilet"]
                             };
 
-                ahn.Columns.Add("환자명", typeof(string));
-                ahn.Columns.Add("근무력/근신경성", typeof(string));
-                ahn.Columns.Add("원발성장애", typeof(string));
-                ahn.Columns.Add("헌팅톤", typeof(string));
-                ahn.Columns.Add("운동실조", typeof(string));
-                ahn.Columns.Add("근육위축", typeof(string));
-                ahn.Columns.Add("일차전신위축", typeof(string));
-                ahn.Columns.Add("안근마비", typeof(string));
-                ahn.Columns.Add("비정형바이러스", typeof(string));
-                ahn.Columns.Add("리이증후군", typeof(string));
-                ahn.Columns.Add("ADL", typeof(int));
-                ahn.Columns.Add("옷벗고입기", typeof(string));
-                ahn.Columns.Add("세수하기", typeof(string));
-                ahn.Columns.Add("양치질하기", typeof(string));
-                ahn.Columns.Add("목욕하기", typeof(string));
-                ahn.Columns.Add("식사하기", typeof(string));
-                ahn.Columns.Add("체위변경하기", typeof(string));
-                ahn.Columns.Add("일어나앉기", typeof(string));
-                ahn.Columns.Add("옮겨앉기", typeof(string));
-                ahn.Columns.Add("방밖으로나오기", typeof(string));
-                ahn.Columns.Add("화장실사용하기", typeof(string));
+                result.Columns.Add("환자명", typeof(string));
+                result.Columns.Add("근무력/근신경성", typeof(string));
+                result.Columns.Add("원발성장애", typeof(string));
+                result.Columns.Add("헌팅톤", typeof(string));
+                result.Columns.Add("운동실조", typeof(string));
+                result.Columns.Add("근육위축", typeof(string));
+                result.Columns.Add("일차전신위축", typeof(string));
+                result.Columns.Add("안근마비", typeof(string));
+                result.Columns.Add("비정형바이러스", typeof(string));
+                result.Columns.Add("리이증후군", typeof(string));
+                result.Columns.Add("ADL", typeof(int));
+                result.Columns.Add("옷벗고입기", typeof(string));
+                result.Columns.Add("세수하기", typeof(string));
+                result.Columns.Add("양치질하기", typeof(string));
+                result.Columns.Add("목욕하기", typeof(string));
+                result.Columns.Add("식사하기", typeof(string));
+                result.Columns.Add("체위변경하기", typeof(string));
+                result.Columns.Add("일어나앉기", typeof(string));
+                result.Columns.Add("옮겨앉기", typeof(string));
+                result.Columns.Add("방밖으로나오기", typeof(string));
+                result.Columns.Add("화장실사용하기", typeof(string));
 
                 foreach (var card in cards)
                 {
-                    var newRow = ahn.NewRow();
+                    var newRow = result.NewRow();
                     newRow["환자명"] = card.pat_patient_name;
                     newRow["근무력/근신경성"] = CheckOX(card.pat_myasthenia);
                     newRow["원발성장애"] = CheckOX(card.pat_proto_muscle);
@@ -173,15 +173,15 @@ namespace DradaRel
                     newRow["방밖으로나오기"] = Pat_BodyFunctions(card.pat_move_out);
                     newRow["화장실사용하기"] = Pat_BodyFunctions(card.pat_use_toilet);
 
-                    ahn.Rows.Add(newRow);
+                    result.Rows.Add(newRow);
                 }
             }
-            dt = ahn;
+            dt = result;
             return dt;
         }
         private System.Data.DataTable CheckAids()
         {
-            var ahn = new System.Data.DataTable();
+            var result = new System.Data.DataTable();
             System.Data.DataTable dt;
             if (intSubMain % 2 == 0)
             {
@@ -209,23 +209,23 @@ namespace DradaRel
                                 pat_use_toilet = (string)card["pat_use_toilet"]
                             };
 
-                ahn.Columns.Add("환자명", typeof(string));
-                ahn.Columns.Add("후천성면역결핍증여부", typeof(string));
-                ahn.Columns.Add("ADL", typeof(int));
-                ahn.Columns.Add("옷벗고입기", typeof(string));
-                ahn.Columns.Add("세수하기", typeof(string));
-                ahn.Columns.Add("양치질하기", typeof(string));
-                ahn.Columns.Add("목욕하기", typeof(string));
-                ahn.Columns.Add("식사하기", typeof(string));
-                ahn.Columns.Add("체위변경하기", typeof(string));
-                ahn.Columns.Add("일어나앉기", typeof(string));
-                ahn.Columns.Add("옮겨앉기", typeof(string));
-                ahn.Columns.Add("방밖으로나오기", typeof(string));
-                ahn.Columns.Add("화장실사용하기", typeof(string));
+                result.Columns.Add("환자명", typeof(string));
+                result.Columns.Add("후천성면역결핍증여부", typeof(string));
+                result.Columns.Add("ADL", typeof(int));
+                result.Columns.Add("옷벗고입기", typeof(string));
+                result.Columns.Add("세수하기", typeof(string));
+                result.Columns.Add("양치질하기", typeof(string));
+                result.Columns.Add("목욕하기", typeof(string));
+                result.Columns.Add("식사하기", typeof(string));
+                result.Columns.Add("체위변경하기", typeof(string));
+                result.Columns.Add("일어나앉기", typeof(string));
+                result.Columns.Add("옮겨앉기", typeof(string));
+                result.Columns.Add("방밖으로나오기", typeof(string));
+                result.Columns.Add("화장실사용하기", typeof(string));
 
                 foreach (var card in cards)
                 {
-                    var newRow = ahn.NewRow();
+                    var newRow = result.NewRow();
                     newRow["환자명"] = card.pat_patient_name;
                     newRow["후천성면역결핍증여부"] = CheckOX(card.pat_aids);
                     newRow["ADL"] = card.pat_adl;
@@ -240,7 +240,7 @@ namespace DradaRel
                     newRow["방밖으로나오기"] = Pat_BodyFunctions(card.pat_move_out);
                     newRow["화장실사용하기"] = Pat_BodyFunctions(card.pat_use_toilet);
 
-                    ahn.Rows.Add(newRow);
+                    result.Rows.Add(newRow);
                 }
             }
             else
@@ -266,23 +266,23 @@ namespace DradaRel
                                 pat_use_toilet = (string)card["pat_use_toilet"]
                             };
 
-                ahn.Columns.Add("환자명", typeof(string));
-                ahn.Columns.Add("후천성면역결핍증여부", typeof(string));
-                ahn.Columns.Add("ADL", typeof(int));
-                ahn.Columns.Add("옷벗고입기", typeof(string));
-                ahn.Columns.Add("세수하기", typeof(string));
-                ahn.Columns.Add("양치질하기", typeof(string));
-                ahn.Columns.Add("목욕하기", typeof(string));
-                ahn.Columns.Add("식사하기", typeof(string));
-                ahn.Columns.Add("체위변경하기", typeof(string));
-                ahn.Columns.Add("일어나앉기", typeof(string));
-                ahn.Columns.Add("옮겨앉기", typeof(string));
-                ahn.Columns.Add("방밖으로나오기", typeof(string));
-                ahn.Columns.Add("화장실사용하기", typeof(string));
+                result.Columns.Add("환자명", typeof(string));
+                result.Columns.Add("후천성면역결핍증여부", typeof(string));
+                result.Columns.Add("ADL", typeof(int));
+                result.Columns.Add("옷벗고입기", typeof(string));
+                result.Columns.Add("세수하기", typeof(string));
+                result.Columns.Add("양치질하기", typeof(string));
+                result.Columns.Add("목욕하기", typeof(string));
+                result.Columns.Add("식사하기", typeof(string));
+                result.Columns.Add("체위변경하기", typeof(string));
+                result.Columns.Add("일어나앉기", typeof(string));
+                result.Columns.Add("옮겨앉기", typeof(string));
+                result.Columns.Add("방밖으로나오기", typeof(string));
+                result.Columns.Add("화장실사용하기", typeof(string));
 
                 foreach (var card in cards)
                 {
-                    var newRow = ahn.NewRow();
+                    var newRow = result.NewRow();
                     newRow["환자명"] = card.pat_patient_name;
                     newRow["후천성면역결핍증여부"] = CheckOX(card.pat_aids);
                     newRow["ADL"] = card.pat_adl;
@@ -297,10 +297,10 @@ namespace DradaRel
                     newRow["방밖으로나오기"] = Pat_BodyFunctions(card.pat_move_out);
                     newRow["화장실사용하기"] = Pat_BodyFunctions(card.pat_use_toilet);
 
-                    ahn.Rows.Add(newRow);
+                    result.Rows.Add(newRow);
                 }
             }
-            dt = ahn;
+            dt = result;
             return dt;
         }
     }

@@ -206,7 +206,7 @@ namespace DradaRel
                 // pat_rere_disease2 set is left out here. The Parkinson table's strict filter does
                 // not test pat_rere_disease2, so such a patient appears only in that table.
                 // Changing either filter moves such a patient between tables.
-                var reres = this.pat_card.AsEnumerable()
+                var rereDiseases = this.pat_card.AsEnumerable()
                 .Join(this.pat_cal.AsEnumerable(),
                     card => (string)card["pat_patient_resident"],
                     cal => (string)cal["pat_patient_resident"],
@@ -293,30 +293,30 @@ namespace DradaRel
 
                 // Enumeration runs the deferred query, so cast failures on null or mistyped cells
                 // are thrown from this loop.
-                foreach (var re in reres)
+                foreach (var pt in rereDiseases)
                 {
                     DataRow i = result.NewRow();
-                    i["환자명"] = re.pat_patient_name;
-                    i["근무력/근신경성"] = CheckOX(re.pat_myasthenia);
-                    i["원발성장애"] = CheckOX(re.pat_proto_muscle);
-                    i["헌팅톤"] = CheckOX(re.pat_huntington);
-                    i["운동실조"] = CheckOX(re.pat_hereditary);
-                    i["근육위축"] = CheckOX(re.pat_myatrophy);
-                    i["일차전신위축"] = CheckOX(re.pat_symptosis);
-                    i["안근마비"] = CheckOX(re.pat_ophthalmoplegia);
-                    i["비정형바이러스"] = CheckOX(re.pat_atypical_virus);
-                    i["리이증후군"] = CheckOX(re.pat_ri_syndrome);
-                    i["ADL"] = re.pat_adl;
-                    i["옷벗고입기"] = Pat_BodyFunctions(re.pat_dress_ability);
-                    i["세수하기"] = Pat_BodyFunctions(re.pat_wash_up);
-                    i["양치질하기"] = Pat_BodyFunctions(re.pat_brush_teeth);
-                    i["목욕하기"] = Pat_BodyFunctions(re.pat_bath);
-                    i["식사하기"] = Pat_BodyFunctions(re.pat_eat);
-                    i["체위변경하기"] = Pat_BodyFunctions(re.pat_body_position);
-                    i["일어나앉기"] = Pat_BodyFunctions(re.pat_stand_sit);
-                    i["옮겨앉기"] = Pat_BodyFunctions(re.pat_move_sit);
-                    i["방밖으로나오기"] = Pat_BodyFunctions(re.pat_move_out);
-                    i["화장실사용하기"] = Pat_BodyFunctions(re.pat_use_toilet);
+                    i["환자명"] = pt.pat_patient_name;
+                    i["근무력/근신경성"] = CheckOX(pt.pat_myasthenia);
+                    i["원발성장애"] = CheckOX(pt.pat_proto_muscle);
+                    i["헌팅톤"] = CheckOX(pt.pat_huntington);
+                    i["운동실조"] = CheckOX(pt.pat_hereditary);
+                    i["근육위축"] = CheckOX(pt.pat_myatrophy);
+                    i["일차전신위축"] = CheckOX(pt.pat_symptosis);
+                    i["안근마비"] = CheckOX(pt.pat_ophthalmoplegia);
+                    i["비정형바이러스"] = CheckOX(pt.pat_atypical_virus);
+                    i["리이증후군"] = CheckOX(pt.pat_ri_syndrome);
+                    i["ADL"] = pt.pat_adl;
+                    i["옷벗고입기"] = Pat_BodyFunctions(pt.pat_dress_ability);
+                    i["세수하기"] = Pat_BodyFunctions(pt.pat_wash_up);
+                    i["양치질하기"] = Pat_BodyFunctions(pt.pat_brush_teeth);
+                    i["목욕하기"] = Pat_BodyFunctions(pt.pat_bath);
+                    i["식사하기"] = Pat_BodyFunctions(pt.pat_eat);
+                    i["체위변경하기"] = Pat_BodyFunctions(pt.pat_body_position);
+                    i["일어나앉기"] = Pat_BodyFunctions(pt.pat_stand_sit);
+                    i["옮겨앉기"] = Pat_BodyFunctions(pt.pat_move_sit);
+                    i["방밖으로나오기"] = Pat_BodyFunctions(pt.pat_move_out);
+                    i["화장실사용하기"] = Pat_BodyFunctions(pt.pat_use_toilet);
                     result.Rows.Add(i);
                 }
             }
@@ -325,7 +325,7 @@ namespace DradaRel
                 // No other flag is tested in this branch, so a patient also listed in the
                 // Parkinson table can appear here too. For the same data, this list always
                 // contains the even-mode list.
-                var reres = this.pat_card.AsEnumerable()
+                var rereDiseases = this.pat_card.AsEnumerable()
                 .Join(this.pat_cal.AsEnumerable(),
                     card => (string)card["pat_patient_resident"],
                     cal => (string)cal["pat_patient_resident"],
@@ -379,30 +379,30 @@ namespace DradaRel
                 result.Columns.Add("방밖으로나오기", typeof(string));
                 result.Columns.Add("화장실사용하기", typeof(string));
 
-                foreach (var re in reres)
+                foreach (var pt in rereDiseases)
                 {
                     DataRow i = result.NewRow();
-                    i["환자명"] = re.pat_patient_name;
-                    i["근무력/근신경성"] = CheckOX(re.pat_myasthenia);
-                    i["원발성장애"] = CheckOX(re.pat_proto_muscle);
-                    i["헌팅톤"] = CheckOX(re.pat_huntington);
-                    i["운동실조"] = CheckOX(re.pat_hereditary);
-                    i["근육위축"] = CheckOX(re.pat_myatrophy);
-                    i["일차전신위축"] = CheckOX(re.pat_symptosis);
-                    i["안근마비"] = CheckOX(re.pat_ophthalmoplegia);
-                    i["비정형바이러스"] = CheckOX(re.pat_atypical_virus);
-                    i["리이증후군"] = CheckOX(re.pat_ri_syndrome);
-                    i["ADL"] = re.pat_adl;
-                    i["옷벗고입기"] = Pat_BodyFunctions(re.pat_dress_ability);
-                    i["세수하기"] = Pat_BodyFunctions(re.pat_wash_up);
-                    i["양치질하기"] = Pat_BodyFunctions(re.pat_brush_teeth);
-                    i["목욕하기"] = Pat_BodyFunctions(re.pat_bath);
-                    i["식사하기"] = Pat_BodyFunctions(re.pat_eat);
-                    i["체위변경하기"] = Pat_BodyFunctions(re.pat_body_position);
-                    i["일어나앉기"] = Pat_BodyFunctions(re.pat_stand_sit);
-                    i["옮겨앉기"] = Pat_BodyFunctions(re.pat_move_sit);
-                    i["방밖으로나오기"] = Pat_BodyFunctions(re.pat_move_out);
-                    i["화장실사용하기"] = Pat_BodyFunctions(re.pat_use_toilet);
+                    i["환자명"] = pt.pat_patient_name;
+                    i["근무력/근신경성"] = CheckOX(pt.pat_myasthenia);
+                    i["원발성장애"] = CheckOX(pt.pat_proto_muscle);
+                    i["헌팅톤"] = CheckOX(pt.pat_huntington);
+                    i["운동실조"] = CheckOX(pt.pat_hereditary);
+                    i["근육위축"] = CheckOX(pt.pat_myatrophy);
+                    i["일차전신위축"] = CheckOX(pt.pat_symptosis);
+                    i["안근마비"] = CheckOX(pt.pat_ophthalmoplegia);
+                    i["비정형바이러스"] = CheckOX(pt.pat_atypical_virus);
+                    i["리이증후군"] = CheckOX(pt.pat_ri_syndrome);
+                    i["ADL"] = pt.pat_adl;
+                    i["옷벗고입기"] = Pat_BodyFunctions(pt.pat_dress_ability);
+                    i["세수하기"] = Pat_BodyFunctions(pt.pat_wash_up);
+                    i["양치질하기"] = Pat_BodyFunctions(pt.pat_brush_teeth);
+                    i["목욕하기"] = Pat_BodyFunctions(pt.pat_bath);
+                    i["식사하기"] = Pat_BodyFunctions(pt.pat_eat);
+                    i["체위변경하기"] = Pat_BodyFunctions(pt.pat_body_position);
+                    i["일어나앉기"] = Pat_BodyFunctions(pt.pat_stand_sit);
+                    i["옮겨앉기"] = Pat_BodyFunctions(pt.pat_move_sit);
+                    i["방밖으로나오기"] = Pat_BodyFunctions(pt.pat_move_out);
+                    i["화장실사용하기"] = Pat_BodyFunctions(pt.pat_use_toilet);
                     result.Rows.Add(i);
                 }
             }

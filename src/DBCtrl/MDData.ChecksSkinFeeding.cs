@@ -110,13 +110,13 @@ namespace DradaRel.DBCtrl
                         {
                             // This counts how many of 175 to 178 are exactly "1". The resident is
                             // listed when none or only one of them is set.
-                            int ccc = 0;
-                            if (tb_SAMData.DefaultView[i][175].ToString() == "1") ccc = ccc + 1;
-                            if (tb_SAMData.DefaultView[i][176].ToString() == "1") ccc = ccc + 1;
-                            if (tb_SAMData.DefaultView[i][177].ToString() == "1") ccc = ccc + 1;
-                            if (tb_SAMData.DefaultView[i][178].ToString() == "1") ccc = ccc + 1;
+                            int skinCareCount = 0;
+                            if (tb_SAMData.DefaultView[i][175].ToString() == "1") skinCareCount = skinCareCount + 1;
+                            if (tb_SAMData.DefaultView[i][176].ToString() == "1") skinCareCount = skinCareCount + 1;
+                            if (tb_SAMData.DefaultView[i][177].ToString() == "1") skinCareCount = skinCareCount + 1;
+                            if (tb_SAMData.DefaultView[i][178].ToString() == "1") skinCareCount = skinCareCount + 1;
 
-                            if (ccc <= 1)
+                            if (skinCareCount <= 1)
                             {
                                 DataRow row = table.NewRow();
                                 row[0] = tb_SAMData.DefaultView[i][1].ToString();

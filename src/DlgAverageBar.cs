@@ -93,16 +93,16 @@ namespace DradaRel
                     BarSrs2.AddDataPoint(new NDataPoint(yy, nc.ToString() + "월"));
                 }
 
-                string aaa = (string)XAxis1.Labels[idx];
+                string scoreName = (string)XAxis1.Labels[idx];
 
                 for (var cc = 0; cc < BarSrs2.Values.Count; cc++)
                 {
                     // The monthly bars reuse the overview bar's colour, looked up by its axis
                     // label. An unknown label throws KeyNotFoundException.
-                    NFillStyle BarSrsCoclor = new NColorFillStyle(dicScoreColor[aaa]);
+                    NFillStyle BarSrsCoclor = new NColorFillStyle(dicScoreColor[scoreName]);
                     BarSrs2.FillStyles[cc] = BarSrsCoclor;
                 }
-                ((XAxis2)).Title.Text = "월별 " + aaa;
+                ((XAxis2)).Title.Text = "월별 " + scoreName;
             }
         }
 
@@ -132,14 +132,14 @@ namespace DradaRel
                     BarSrs2.AddDataPoint(new NDataPoint(yy, nc.ToString() + "월"));
                 }
 
-                string aaa = (string)XAxis1.Labels[SelDataPointidx];
+                string scoreName = (string)XAxis1.Labels[SelDataPointidx];
 
                 for (var cc = 0; cc < BarSrs2.Values.Count; cc++)
                 {
-                    NFillStyle BarSrsCoclor = new NColorFillStyle(dicScoreColor[aaa]);
+                    NFillStyle BarSrsCoclor = new NColorFillStyle(dicScoreColor[scoreName]);
                     BarSrs2.FillStyles[cc] = BarSrsCoclor;
                 }
-                ((XAxis2)).Title.Text = "월별 " + aaa;
+                ((XAxis2)).Title.Text = "월별 " + scoreName;
             }
         }
 

@@ -153,12 +153,12 @@ namespace DradaRel
             // machine's locale.
             StreamWriter sWriter = new StreamWriter(outFile, System.Text.Encoding.Default);
 
-            string df = "<title>GalneTra - " + PatManager.HospitalName + " " + curYear + "년 " + curMonth + "월 욕창이 새로 생긴 환자(저위험군)</title>";
-            sWriter.Write(df);
+            string title = "<title>GalneTra - " + PatManager.HospitalName + " " + curYear + "년 " + curMonth + "월 욕창이 새로 생긴 환자(저위험군)</title>";
+            sWriter.Write(title);
             sWriter.Write("<body class='background_sub'><br><p><br><p>");
             sWriter.Write("<table width='100%' height='100%' border='0' cellspacing='0' cellpadding='0' class='background_sub2'><tr height='50px'><td class='td_center_pd5px font_black_b_18px' valign='top'>");
-            string dfd = "<strong>" + curYear + "년 " + curMonth + "월 욕창이 새로 생긴 환자 상세(저위험군)</strong></td><td valign='top'>";
-            sWriter.Write(dfd);
+            string title_tag = "<strong>" + curYear + "년 " + curMonth + "월 욕창이 새로 생긴 환자 상세(저위험군)</strong></td><td valign='top'>";
+            sWriter.Write(title_tag);
             sWriter.Write("</td></tr><tr><td colspan='2' valign='top' class='td_center_pd5px'><table width='95%' border='0' cellspacing='3' cellpadding='7' bgcolor='#B9C6D5'><tr><td bgcolor='#EFF3E9' class='td_left_pd5px'><table width='100%' border='0' cellpadding='10' cellspacing='0'><tr><td bgcolor='#FFFFFF' class='td_left_pd5px'>");
 
             sWriter.Write("</td></tr><tr><td height='2'></td></tr><tr><td bgcolor='#FFFFFF'><table border='0' width='100%' cellpadding='5' cellspacing='0'><tr align='center'><td><b>이 &nbsp; 름</b></td><td><b>생 &nbsp; 년</b></td><td><b>달</b></td><td><b>체위변경</b></td><td><b>일어나앉기</b></td><td><b>옮겨앉기</b></td><td><b>방밖으로나오기</b></td><td><b>압박궤양1단계</b></td><td><b>압박궤양2닥계</b></td><td><b>압박궤양3단계</b></td><td><b>압박궤양4단계</b></td></tr><tr><td height='2' bgcolor='#557480' colspan='21'></td></tr>");
@@ -168,9 +168,9 @@ namespace DradaRel
             // and row i+1 supplies columns 2 to 10 of the second row.
             for (int i = 0; i < tb_DetailData.DefaultView.Count; i = i + 2)
             {
-                string df3 = "<tr align='center'><td rowspan='2' valign='middle'>" + tb_DetailData.DefaultView[i][0] + "</td><td rowspan='2' valign='middle'>" + tb_DetailData.DefaultView[i][1] + "</td><td>" + tb_DetailData.DefaultView[i][2] + "</td><td>" + tb_DetailData.DefaultView[i][3] + "</td><td>" + tb_DetailData.DefaultView[i][4] + "</td><td>" + tb_DetailData.DefaultView[i][5] + "</td><td>" + tb_DetailData.DefaultView[i][6] + "</td><td>" + tb_DetailData.DefaultView[i][7] + "</td><td>" + tb_DetailData.DefaultView[i][8] + "</td><td>" + tb_DetailData.DefaultView[i][9] + "</td><td>" + tb_DetailData.DefaultView[i][10] + "</td>";
-                string df4 = "</tr><tr align='center'><td>" + tb_DetailData.DefaultView[i + 1][2] + "</td><td>" + tb_DetailData.DefaultView[i + 1][3] + "</span></td><td>" + tb_DetailData.DefaultView[i + 1][4] + "</td><td>" + tb_DetailData.DefaultView[i + 1][5] + "</td><td>" + tb_DetailData.DefaultView[i + 1][6] + "</td><td>" + tb_DetailData.DefaultView[i + 1][7] + "</td><td>" + tb_DetailData.DefaultView[i + 1][8] + "</td><td>" + tb_DetailData.DefaultView[i + 1][9] + "</td><td>" + tb_DetailData.DefaultView[i + 1][10] + "</td><td>";
-                sWriter.Write(df3 + df4);
+                string detail1 = "<tr align='center'><td rowspan='2' valign='middle'>" + tb_DetailData.DefaultView[i][0] + "</td><td rowspan='2' valign='middle'>" + tb_DetailData.DefaultView[i][1] + "</td><td>" + tb_DetailData.DefaultView[i][2] + "</td><td>" + tb_DetailData.DefaultView[i][3] + "</td><td>" + tb_DetailData.DefaultView[i][4] + "</td><td>" + tb_DetailData.DefaultView[i][5] + "</td><td>" + tb_DetailData.DefaultView[i][6] + "</td><td>" + tb_DetailData.DefaultView[i][7] + "</td><td>" + tb_DetailData.DefaultView[i][8] + "</td><td>" + tb_DetailData.DefaultView[i][9] + "</td><td>" + tb_DetailData.DefaultView[i][10] + "</td>";
+                string detail2 = "</tr><tr align='center'><td>" + tb_DetailData.DefaultView[i + 1][2] + "</td><td>" + tb_DetailData.DefaultView[i + 1][3] + "</span></td><td>" + tb_DetailData.DefaultView[i + 1][4] + "</td><td>" + tb_DetailData.DefaultView[i + 1][5] + "</td><td>" + tb_DetailData.DefaultView[i + 1][6] + "</td><td>" + tb_DetailData.DefaultView[i + 1][7] + "</td><td>" + tb_DetailData.DefaultView[i + 1][8] + "</td><td>" + tb_DetailData.DefaultView[i + 1][9] + "</td><td>" + tb_DetailData.DefaultView[i + 1][10] + "</td><td>";
+                sWriter.Write(detail1 + detail2);
                 sWriter.Write("<tr><td height='2' bgcolor='#2394af' colspan='21'></td></tr>");
             }
             sWriter.Write("</table>");

@@ -225,8 +225,8 @@ namespace DradaRel
             sw.Write("<body class='background_sub'><br><p><br><p>");
             sw.Write("<table width='45%' height='100%' border='0' cellspacing='0' cellpadding='0'><tr align='left' height='50px'><td>");
             sValue = "<strong>" + curYear + "년 " + curMonth + "월 일상생활수행능력 감퇴환자분율(비치매군)</strong>";
-            string tt = "<span class='titi'><strong><font color='#4169E1' size='5'>" + lbPercent.Text + "</font></strong></span></td></tr>";
-            sw.Write(tt);
+            string percent = "<span class='titi'><strong><font color='#4169E1' size='5'>" + lbPercent.Text + "</font></strong></span></td></tr>";
+            sw.Write(percent);
             sw.Write(sValue);
             sw.Write("<tr><td colspan='0' valign='top' class='td_center_pd5px'><table width='95%' border='0' cellspacing='3' cellpadding='7' bgcolor='#B9C6D5'><tr><td bgcolor='#EFF3E9' class='td_left_pd5px'><table width='100%' border='0' cellpadding='10' cellspacing='0'><tr><td bgcolor='#FFFFFF' class='td_left_pd5px'>");
             string st2 = "<strong>분자</strong> : 전달비교 감퇴 환자 : <span class='font_red_b_12px'><font color='#FF0000'>총" + listWorseUnDem.Count.ToString() + "명</font></span>";

@@ -171,8 +171,8 @@ namespace DradaRel
             // code page.
             StreamWriter ws = new StreamWriter(fs, Encoding.Default);
 
-            string tt = "<title>GalneTra - " + PatManager.HospitalName + " " + curYear + "년 " + curMonth + "월 방밖으로 나오기 감퇴환자분율(치매군)</title>";
-            ws.Write(tt);
+            string title = "<title>GalneTra - " + PatManager.HospitalName + " " + curYear + "년 " + curMonth + "월 방밖으로 나오기 감퇴환자분율(치매군)</title>";
+            ws.Write(title);
 
             ws.Write("<body class='background_sub'><br><p><br><p>");
             ws.Write("<table width='45%' height='100%' border='0' cellspacing='0' cellpadding='0'><tr align='left' height='50px'><td>");

@@ -358,21 +358,21 @@ namespace DradaRel
             // panel1.
             if(dt != null && dt.Rows.Count >0 && switcher != 10 && switcher != 11)
             {
-                MonthReportControl java = new MonthReportControl();
-                java.Top = intHeight;
+                MonthReportControl mrc = new MonthReportControl();
+                mrc.Top = intHeight;
                 // Header plus one row, then each further row adds one pixel less than the row
                 // height. With the values from SetData (68 header, 24 per row) and 3 rows: 68 + 24
                 // + 2 × 23 = 138.
-                java.Height = INTHEADER + INTEACHROW + ((dt.Rows.Count - 1) * (INTEACHROW-1));
-                java.lbReportTitle.Text = strTitle;
-                java.nDataReport.DataSource = dt;
+                mrc.Height = INTHEADER + INTEACHROW + ((dt.Rows.Count - 1) * (INTEACHROW-1));
+                mrc.lbReportTitle.Text = strTitle;
+                mrc.nDataReport.DataSource = dt;
 
-                panel1.Controls.Add(java);
-                SetMidControl(java);
+                panel1.Controls.Add(mrc);
+                SetMidControl(mrc);
 
                 // Leaves 50 px between stacked reports; the returned value becomes the Top of the
                 // next one.
-                intHeight += java.Height + 50;
+                intHeight += mrc.Height + 50;
 
                 // Added only when a control is added, and in the same order, because ChangeExcel
                 // pairs the n-th report control with strTitles[n].
@@ -382,51 +382,51 @@ namespace DradaRel
             }
             else if(dt != null && dt.Rows.Count >0 && switcher == 10)
             {
-                MonthReportControl java = new MonthReportControl();
+                MonthReportControl mrc = new MonthReportControl();
 
-                java.Top = intHeight;
+                mrc.Top = intHeight;
                 // 96 instead of the usual header allowance because this grid's column header is
                 // doubled below. With 2 rows: 96 + 24 + 23 = 143.
-                java.Height = 96 + INTEACHROW + ((dt.Rows.Count - 1) * (INTEACHROW-1));
-                java.lbReportTitle.Text = strTitle;
+                mrc.Height = 96 + INTEACHROW + ((dt.Rows.Count - 1) * (INTEACHROW-1));
+                mrc.lbReportTitle.Text = strTitle;
                 // Columns are matched by position: SetValues below copies ItemArray in order, so
                 // the DataTable must return its 11 fields in exactly this order.
-                java.nDataReport.Columns.Add("Name","이름");
+                mrc.nDataReport.Columns.Add("Name","이름");
 
-                java.nDataReport.Columns.Add("SecondBadSore", "2단계");
-                java.nDataReport.Columns.Add("ThridBedSore", "3단계");
-                java.nDataReport.Columns.Add("FouthBedSore", "4단계");
+                mrc.nDataReport.Columns.Add("SecondBadSore", "2단계");
+                mrc.nDataReport.Columns.Add("ThridBedSore", "3단계");
+                mrc.nDataReport.Columns.Add("FouthBedSore", "4단계");
 
-                java.nDataReport.Columns.Add("SecondBedUlcer", "2단계");
-                java.nDataReport.Columns.Add("ThridBedUlcer", "3단계");
-                java.nDataReport.Columns.Add("FouthBedUlcer", "4단계");
+                mrc.nDataReport.Columns.Add("SecondBedUlcer", "2단계");
+                mrc.nDataReport.Columns.Add("ThridBedUlcer", "3단계");
+                mrc.nDataReport.Columns.Add("FouthBedUlcer", "4단계");
 
-                java.nDataReport.Columns.Add("Reduce", "압력을 줄여주는 도구");
-                java.nDataReport.Columns.Add("AlterPosition", "체위변경");
-                java.nDataReport.Columns.Add("Nutri", "영양공급");
-                java.nDataReport.Columns.Add("Dressing", "드레싱");
+                mrc.nDataReport.Columns.Add("Reduce", "압력을 줄여주는 도구");
+                mrc.nDataReport.Columns.Add("AlterPosition", "체위변경");
+                mrc.nDataReport.Columns.Add("Nutri", "영양공급");
+                mrc.nDataReport.Columns.Add("Dressing", "드레싱");
 
                 // The size mode must allow resizing first; in an auto-size mode the grid sets
                 // ColumnHeadersHeight itself and the doubled value would not hold.
-                java.nDataReport.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
-                java.nDataReport.ColumnHeadersHeight = java.nDataReport.ColumnHeadersHeight * 2;
+                mrc.nDataReport.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+                mrc.nDataReport.ColumnHeadersHeight = mrc.nDataReport.ColumnHeadersHeight * 2;
                 // Header text sits at the bottom; the top half is painted over by
                 // nDataReport_Paint with the group titles.
-                java.nDataReport.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomCenter;
+                mrc.nDataReport.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomCenter;
 
                 // Attached per grid; the group titles are redrawn on every paint.
-                java.nDataReport.Paint += new PaintEventHandler(nDataReport_Paint);
+                mrc.nDataReport.Paint += new PaintEventHandler(nDataReport_Paint);
 
                 for (int bb = 0; bb < dt.Rows.Count; bb++)
                 {
-                    java.nDataReport.Rows.Add();
-                    java.nDataReport.Rows[bb].SetValues(dt.Rows[bb].ItemArray);
+                    mrc.nDataReport.Rows.Add();
+                    mrc.nDataReport.Rows[bb].SetValues(dt.Rows[bb].ItemArray);
                 }
 
-                panel1.Controls.Add(java);
-                SetMidControl(java);
+                panel1.Controls.Add(mrc);
+                SetMidControl(mrc);
 
-                intHeight += java.Height + 50;
+                intHeight += mrc.Height + 50;
 
                 strTitles.Add(strTitle);
 
@@ -434,50 +434,50 @@ namespace DradaRel
             }
             else if (dt != null && dt.Rows.Count > 0 && switcher == 11)
             {
-                MonthReportControl java = new MonthReportControl();
+                MonthReportControl mrc = new MonthReportControl();
 
-                java.Top = intHeight;
+                mrc.Top = intHeight;
                 // 120 makes room for the header tripled below: a top band for the month, a middle
                 // band for the ulcer type, and the stage text at the bottom.
-                java.Height = 120 + INTEACHROW + ((dt.Rows.Count - 1) * (INTEACHROW-1));
-                java.lbReportTitle.Text = strTitle;
+                mrc.Height = 120 + INTEACHROW + ((dt.Rows.Count - 1) * (INTEACHROW-1));
+                mrc.lbReportTitle.Text = strTitle;
                 // 13 columns, matched by position; the DataTable must supply its fields in this
                 // order.
-                java.nDataReport.Columns.Add("Name", "이름");
+                mrc.nDataReport.Columns.Add("Name", "이름");
 
-                java.nDataReport.Columns.Add("PreThird0", "3단계");
-                java.nDataReport.Columns.Add("PreFouth0", "4단계");
+                mrc.nDataReport.Columns.Add("PreThird0", "3단계");
+                mrc.nDataReport.Columns.Add("PreFouth0", "4단계");
 
-                java.nDataReport.Columns.Add("PreThird1", "3단계");
-                java.nDataReport.Columns.Add("PreFouth1", "4단계");
+                mrc.nDataReport.Columns.Add("PreThird1", "3단계");
+                mrc.nDataReport.Columns.Add("PreFouth1", "4단계");
 
-                java.nDataReport.Columns.Add("NowFirst0", "1단계");
-                java.nDataReport.Columns.Add("NowSecond0", "2단계");
-                java.nDataReport.Columns.Add("NowThird0", "3단계");
-                java.nDataReport.Columns.Add("NowFouth0", "4단계");
+                mrc.nDataReport.Columns.Add("NowFirst0", "1단계");
+                mrc.nDataReport.Columns.Add("NowSecond0", "2단계");
+                mrc.nDataReport.Columns.Add("NowThird0", "3단계");
+                mrc.nDataReport.Columns.Add("NowFouth0", "4단계");
 
-                java.nDataReport.Columns.Add("NowFirst1", "1단계");
-                java.nDataReport.Columns.Add("NowSecond1", "2단계");
-                java.nDataReport.Columns.Add("NowThird1", "3단계");
-                java.nDataReport.Columns.Add("NowFouth1", "4단계");
+                mrc.nDataReport.Columns.Add("NowFirst1", "1단계");
+                mrc.nDataReport.Columns.Add("NowSecond1", "2단계");
+                mrc.nDataReport.Columns.Add("NowThird1", "3단계");
+                mrc.nDataReport.Columns.Add("NowFouth1", "4단계");
 
-                java.nDataReport.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
-                java.nDataReport.ColumnHeadersHeight = java.nDataReport.ColumnHeadersHeight * 3;
-                java.nDataReport.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomCenter;
+                mrc.nDataReport.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+                mrc.nDataReport.ColumnHeadersHeight = mrc.nDataReport.ColumnHeadersHeight * 3;
+                mrc.nDataReport.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.BottomCenter;
 
                 // nDataReport_Paint2 draws the upper two bands of the three-band header.
-                java.nDataReport.Paint += new PaintEventHandler(nDataReport_Paint2);
+                mrc.nDataReport.Paint += new PaintEventHandler(nDataReport_Paint2);
 
                 for (int bb = 0; bb < dt.Rows.Count; bb++)
                 {
-                    java.nDataReport.Rows.Add();
-                    java.nDataReport.Rows[bb].SetValues(dt.Rows[bb].ItemArray);
+                    mrc.nDataReport.Rows.Add();
+                    mrc.nDataReport.Rows[bb].SetValues(dt.Rows[bb].ItemArray);
                 }
 
-                panel1.Controls.Add(java);
-                SetMidControl(java);
+                panel1.Controls.Add(mrc);
+                SetMidControl(mrc);
 
-                intHeight += java.Height + 50;
+                intHeight += mrc.Height + 50;
 
                 strTitles.Add(strTitle);
 
@@ -595,8 +595,8 @@ namespace DradaRel
                 // Exact type match, so only report controls are resized.
                 if (var.GetType() == typeof(MonthReportControl))
                 {
-                    MonthReportControl java = (MonthReportControl)var;
-                    SetMidControl(java);
+                    MonthReportControl mrc = (MonthReportControl)var;
+                    SetMidControl(mrc);
                 }
             }
 

@@ -678,7 +678,7 @@ namespace DradaRel.DBCtrl
                     {
                         // Set to true only after MMSE and then CDR or GDS each pass their range,
                         // date length, order and 365-day tests.
-                        bool bomb = false;
+                        bool testsPassed = false;
 
                         // MMSE-MD
                         if (System.Convert.ToInt32(tempObjArray[54]) <= 30 && System.Convert.ToInt32(tempObjArray[54]) >= 0
@@ -700,7 +700,7 @@ namespace DradaRel.DBCtrl
                             DateTime dPreDate = System.Convert.ToDateTime(sPreDate[0] + "-" + sPreDate[1] + "-" + sPreDate[2]);
                             TimeSpan span = dNowDate - dPreDate;
                             // Past the MMSE check, CDR is tried first. GDS is tried when CDR has
-                            // not set bomb: its score or date fails its range, length or order
+                            // not set testsPassed: its score or date fails its range, length or order
                             // test, or it is more than 365 days old.
                             if (span.Days <= 365)
                             {
@@ -716,11 +716,11 @@ namespace DradaRel.DBCtrl
                                     span = dNowDate - dPreDate;
                                     if (span.Days <= 365)
                                     {
-                                        bomb = true;
+                                        testsPassed = true;
                                     }
                                 }
                                 // GDS-MD
-                                if (!bomb && System.Convert.ToInt32(tempObjArray[60]) <= 7 && System.Convert.ToInt32(tempObjArray[60]) >= 1
+                                if (!testsPassed && System.Convert.ToInt32(tempObjArray[60]) <= 7 && System.Convert.ToInt32(tempObjArray[60]) >= 1
                                     && tempObjArray[61].ToString().Length == 8 && System.Convert.ToInt32(tempObjArray[61]) < System.Convert.ToInt32(tempObjArray[6]))
                                 {
                                     sNowDate = GetCheckDate(tempObjArray[6].ToString());
@@ -731,13 +731,13 @@ namespace DradaRel.DBCtrl
                                     span = dNowDate - dPreDate;
                                     if (span.Days <= 365)
                                     {
-                                        bomb = true;
+                                        testsPassed = true;
                                     }
                                 }
                             }
                         }
 
-                        if (bomb)
+                        if (testsPassed)
                         {
                             _listMMSEName.Add(System.Convert.ToString(tempObjArray[1]).Trim());
                             stat_dem++;
@@ -824,7 +824,7 @@ namespace DradaRel.DBCtrl
                         if (o[53].ToString() == "1" && 
                            (o[56].ToString() == "1" || o[59].ToString() == "1"))
                         {
-                            bool bomb = false;
+                            bool testsPassed = false;
 
                             // MMSE-MD
                             if (System.Convert.ToInt32(o[54]) <= 30 && System.Convert.ToInt32(o[54]) >= 0
@@ -853,11 +853,11 @@ namespace DradaRel.DBCtrl
                                         span = dNowDate - dPreDate;
                                         if (span.Days <= 365)
                                         {
-                                            bomb = true;
+                                            testsPassed = true;
                                         }
                                     }
                                     // GDS-MD
-                                    if (!bomb && System.Convert.ToInt32(o[60]) <= 7 && System.Convert.ToInt32(o[60]) >= 1
+                                    if (!testsPassed && System.Convert.ToInt32(o[60]) <= 7 && System.Convert.ToInt32(o[60]) >= 1
                                         && o[61].ToString().Length == 8 && System.Convert.ToInt32(o[61]) < System.Convert.ToInt32(o[6]))
                                     {
                                         sNowDate = GetCheckDate(o[6].ToString());
@@ -868,13 +868,13 @@ namespace DradaRel.DBCtrl
                                         span = dNowDate - dPreDate;
                                         if (span.Days <= 365)
                                         {
-                                            bomb = true;
+                                            testsPassed = true;
                                         }
                                     }
                                 }
                             }
 
-                            if (bomb)
+                            if (testsPassed)
                             {
                                 #region ### 화면데이터 표출
                                 lsName.Add(o[1].ToString().Trim());

@@ -101,12 +101,12 @@ namespace DradaRel
 
                 // Decimal is used to avoid integer division, and a zero on either side shows 0%.
                 // Three of 40 shows 7.5%, and 1 of 3 rounds to 33.33%.
-                decimal mole = decimal.Parse(listNewLowName.Count.ToString());
-                decimal child = decimal.Parse(listLowName.Count.ToString());
-                if (mole == 0 || child == 0)
+                decimal numeratorCnt = decimal.Parse(listNewLowName.Count.ToString());
+                decimal denominatorCnt = decimal.Parse(listLowName.Count.ToString());
+                if (numeratorCnt == 0 || denominatorCnt == 0)
                     lbPercent.Text = "0%";
                 else
-                    lbPercent.Text = Math.Round((mole / child) * 100, 2).ToString() + "%";
+                    lbPercent.Text = Math.Round((numeratorCnt / denominatorCnt) * 100, 2).ToString() + "%";
 
                 int nRow = 0;
                 int nCol = 0;

@@ -56,8 +56,8 @@ namespace DradaRel.DBCtrl
             List<int> special_46_1_3 = new List<int>();
             List<int> special_46_1_4 = new List<int>();
             List<string> dataDate = new List<string>();
-            string fndT = "";
-            string findT = "";
+            string ptName = "";
+            string ptBirth = "";
             ////이전달 데이터 저장
 
             tb_SAMData.DefaultView.RowFilter = "";
@@ -193,9 +193,9 @@ namespace DradaRel.DBCtrl
                                                 List<string> tempBodNow = new List<string>();
                                                 List<string> tempBodPre = new List<string>();
 
-                                                fndT = objRowTemp[1].ToString();
+                                                ptName = objRowTemp[1].ToString();
                                                 // Throws if field 2 is shorter than six characters.
-                                                findT = objRowTemp[2].ToString().Substring(0, 6);
+                                                ptBirth = objRowTemp[2].ToString().Substring(0, 6);
 
                                                 tempBodNow.Add(Convert.ToInt32(_month).ToString() + "월");
                                                 // The previous-month label wraps January to "12월".
@@ -226,8 +226,8 @@ namespace DradaRel.DBCtrl
 
                                                 DataRow row = returnTable.NewRow();
 
-                                                row[0] = fndT;
-                                                row[1] = findT;
+                                                row[0] = ptName;
+                                                row[1] = ptBirth;
                                                 // The nine values fill columns 2 to 10, after name
                                                 // and birth date.
                                                 for (int k = 0; k < tempBodPre.Count; k++)
@@ -237,8 +237,8 @@ namespace DradaRel.DBCtrl
                                                 returnTable.Rows.Add(row);
 
                                                 row = returnTable.NewRow();
-                                                row[0] = fndT;
-                                                row[1] = findT;
+                                                row[0] = ptName;
+                                                row[1] = ptBirth;
                                                 for (int k = 0; k < tempBodNow.Count; k++)
                                                 {
                                                     row[k + 2] = tempBodNow[k];
@@ -303,8 +303,8 @@ namespace DradaRel.DBCtrl
             List<int> special_46_1_3 = new List<int>();
             List<int> special_46_1_4 = new List<int>();
             List<string> dataDate = new List<string>();
-            string fndT = "";
-            string findT = "";
+            string ptName = "";
+            string ptBirth = "";
             ////이전달 데이터 저장
 
             DataView dv = tb_SAMData.DefaultView;
@@ -465,8 +465,8 @@ namespace DradaRel.DBCtrl
             List<int> special_46_1_3 = new List<int>();
             List<int> special_46_1_4 = new List<int>();
             List<string> dataDate = new List<string>();
-            string fndT = "";
-            string findT = "";
+            string ptName = "";
+            string ptBirth = "";
             ////이전달 데이터 저장
 
             tb_SAMData.DefaultView.RowFilter = "";
@@ -543,8 +543,8 @@ namespace DradaRel.DBCtrl
                                                 List<string> tempBodNow = new List<string>();
                                                 List<string> tempBodPre = new List<string>();
 
-                                                fndT = objRowTemp[1].ToString();
-                                                findT = objRowTemp[2].ToString().Substring(0, 6);
+                                                ptName = objRowTemp[1].ToString();
+                                                ptBirth = objRowTemp[2].ToString().Substring(0, 6);
 
                                                 tempBodNow.Add(Convert.ToInt32(_month).ToString() + "월");
                                                 if (Convert.ToInt32(_month) == 1)
@@ -572,8 +572,8 @@ namespace DradaRel.DBCtrl
 
                                                 DataRow row = returnTable.NewRow();
 
-                                                row[0] = fndT;
-                                                row[1] = findT;
+                                                row[0] = ptName;
+                                                row[1] = ptBirth;
                                                 for (int k = 0; k < tempBodPre.Count; k++)
                                                 {
                                                     row[k + 2] = tempBodPre[k];
@@ -581,8 +581,8 @@ namespace DradaRel.DBCtrl
                                                 returnTable.Rows.Add(row);
 
                                                 row = returnTable.NewRow();
-                                                row[0] = fndT;
-                                                row[1] = findT;
+                                                row[0] = ptName;
+                                                row[1] = ptBirth;
                                                 for (int k = 0; k < tempBodNow.Count; k++)
                                                 {
                                                     row[k + 2] = tempBodNow[k];
@@ -621,8 +621,8 @@ namespace DradaRel.DBCtrl
                                                     List<string> tempBodNow = new List<string>();
                                                     List<string> tempBodPre = new List<string>();
 
-                                                    fndT = objRowTemp[1].ToString();
-                                                    findT = objRowTemp[2].ToString().Substring(0, 6);
+                                                    ptName = objRowTemp[1].ToString();
+                                                    ptBirth = objRowTemp[2].ToString().Substring(0, 6);
 
                                                     tempBodNow.Add(Convert.ToInt32(_month).ToString() + "월");
                                                     if (Convert.ToInt32(_month) == 1)
@@ -650,8 +650,8 @@ namespace DradaRel.DBCtrl
 
                                                     DataRow row = returnTable.NewRow();
 
-                                                    row[0] = fndT;
-                                                    row[1] = findT;
+                                                    row[0] = ptName;
+                                                    row[1] = ptBirth;
                                                     for (int k = 0; k < tempBodPre.Count; k++)
                                                     {
                                                         row[k + 2] = tempBodPre[k];
@@ -659,8 +659,8 @@ namespace DradaRel.DBCtrl
                                                     returnTable.Rows.Add(row);
 
                                                     row = returnTable.NewRow();
-                                                    row[0] = fndT;
-                                                    row[1] = findT;
+                                                    row[0] = ptName;
+                                                    row[1] = ptBirth;
                                                     for (int k = 0; k < tempBodNow.Count; k++)
                                                     {
                                                         row[k + 2] = tempBodNow[k];

@@ -817,9 +817,9 @@ namespace DradaRel
 
             // Keeps only the file name after the last backslash for the message.
             string tempFileName = SaveFilePath.Remove(0, (SaveFilePath.LastIndexOf("\\")) + 1);
-            DialogResult TFR = MessageBox.Show("'" + tempFileName + "'을(를) 저장하였습니다.\r\n" + "파일을 여시겠습니까?", "DradaRel", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+            DialogResult result = MessageBox.Show("'" + tempFileName + "'을(를) 저장하였습니다.\r\n" + "파일을 여시겠습니까?", "DradaRel", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
             // 저장을 완료했다는 메세지 박스
-            if (TFR == DialogResult.OK)
+            if (result == DialogResult.OK)
             {
                 // Excel is started only when the user asks to open the file. It is left visible
                 // and running for the user.

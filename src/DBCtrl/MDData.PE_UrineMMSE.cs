@@ -700,8 +700,8 @@ namespace DradaRel.DBCtrl
                             DateTime dPreDate = System.Convert.ToDateTime(sPreDate[0] + "-" + sPreDate[1] + "-" + sPreDate[2]);
                             TimeSpan span = dNowDate - dPreDate;
                             // Past the MMSE check, CDR is tried first. GDS is tried when CDR has
-                            // not set testsPassed: its score or date fails its range, length or order
-                            // test, or it is more than 365 days old.
+                            // not set testsPassed: its score or date fails its range, length or
+                            // order test, or it is more than 365 days old.
                             if (span.Days <= 365)
                             {
                                 // CDR-MD

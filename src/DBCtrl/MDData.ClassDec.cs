@@ -626,9 +626,8 @@ namespace DradaRel.DBCtrl
                         resultTB.Rows[_classCount][(_monthCount * 2) + 1] = patPercent[_classCount, _monthCount].ToString("0.##");
                         patSum[_monthCount] = patSum[_monthCount] + patCnt1[_classCount, _monthCount];
                     }
-                    // The monthly total is written to row 5, which is the extra totals row only
-                    // while m_분류군갯수 is 5.
-                    resultTB.Rows[5][(_monthCount * 2)] = patSum[_monthCount].ToString("0.##");
+                    // The monthly total is written to the extra totals row after the class rows.
+                    resultTB.Rows[m_분류군갯수][(_monthCount * 2)] = patSum[_monthCount].ToString("0.##");
                 }
             }
 
